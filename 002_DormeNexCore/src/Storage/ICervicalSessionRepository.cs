@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using DormeNex.Core.Models;
+
+namespace DormeNex.Core.Storage;
+
+public interface ICervicalSessionRepository
+{
+    /// <summary>
+    /// A single call both creates and updates the session keyed by sessionId. The default limit is
+    /// 200.
+    /// </summary>
+    Task UpsertSessionAsync(string sessionId, CervicalPostureTimeStats stats, DateTime startedAt, DateTime lastUpdated);
+    Task<List<CervicalSessionSummary>> FetchRecentSessionsAsync(int limit = 200);
+    Task DeleteSessionAsync(string sessionId);
+    Task DeleteAllAsync();
+}
