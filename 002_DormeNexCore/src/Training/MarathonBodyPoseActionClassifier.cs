@@ -30,12 +30,12 @@ public sealed class MarathonBodyPoseActionClassifier
     {
         var defaults = tuning ?? new MarathonBodyPoseActionTuning(
             CalibrationFrames: 30,
-            JumpThreshold: 0.40,
-            SquatThreshold: 0.50,
-            SquatStandThreshold: 0.20,
-            MinimumConfidence: 0.18,
-            MinimumShoulderWidth: 0.35,
-            JumpRelease: 0.12,
+            JumpThresholdMultiplier: 0.40,
+            SquatThresholdMultiplier: 0.50,
+            JumpPrepThresholdMultiplier: 0.20,
+            JumpRiseThresholdMultiplier: 0.18,
+            JumpPrepWindowSeconds: 0.35,
+            SquatConfirmSeconds: 0.12,
             DirectionEnterAngleDegrees: 15,
             DirectionReleaseAngleDegrees: 6,
             0.05,
@@ -269,6 +269,66 @@ public sealed class MarathonHipJumpRecognizer
         _candidateFrames = 0;
         _history.Clear();
         _running.Clear();
+    }
+
+    /// <summary>
+    /// The ground is the mean hip height of steady standing frames; a rise of more than 0.15 of the
+    /// torso length on two frames in a row is a jump, airborne until the hips come back within 0.06
+    /// of it, and only the frame that confirms the rise is Triggered. A pose lost for over 0.5 s
+    /// forgets the ground.
+    /// </summary>
+    public Result Update(BodyPoseResult? pose, double timestamp)
+    {
+        var ls = CameraPosePoints.Get(pose, "leftShoulder");
+        var rs = CameraPosePoints.Get(pose, "rightShoulder");
+        var lh = CameraPosePoints.Get(pose, "leftHip");
+        var rh = CameraPosePoints.Get(pose, "rightHip");
+        if (ls is null || rs is null || lh is null || rh is null)
+        {
+            if (_lastReliableTime is { } last && timestamp - last > 0.5) Reset();
+            return new(_ground is not null, false, _airborneSince is not null);
+        }
+
+        _lastReliableTime = timestamp;
+        var hip = (lh.Y + rh.Y) / 2.0;
+        var scale = Math.Max(0.05, CameraPosePoints.Length((lh.X + rh.X - ls.X - rs.X) / 2.0, hip - (ls.Y + rs.Y) / 2.0));
+        _previous = new Sample(timestamp, scale, hip);
+        var rise = _ground is { } ground ? (ground.Hip - hip) / ground.Scale : 0;
+        var triggered = false;
+
+        if (_airborneSince is not null)
+        {
+            // Back down near the ground, or a jump that never ends (the player stepped closer).
+            if (rise < 0.06 || timestamp - _airborneSince > 1.5)
+            {
+                if (rise >= 0.06) _ground = null;
+                _airborneSince = null;
+                _landingSince = timestamp;
+            }
+        }
+        else if (_ground is not null && rise > 0.15)
+        {
+            _candidateSince ??= timestamp;
+            if (++_candidateFrames >= 2)
+            {
+                _airborneSince = _candidateSince;
+                _candidateSince = null;
+                _candidateFrames = 0;
+                _history.Clear();
+                triggered = true;
+            }
+        }
+        else
+        {
+            _candidateSince = null;
+            _candidateFrames = 0;
+            _history.Add(_previous);
+            _history.RemoveAll(s => timestamp - s.Time > 0.4);
+            if (_history.Count >= 5 && _history.Max(s => s.Hip) - _history.Min(s => s.Hip) < 0.04 * scale)
+                _ground = new Sample(timestamp, _history.Average(s => s.Scale), _history.Average(s => s.Hip));
+        }
+
+        return new(_ground is not null, _candidateFrames > 0, _airborneSince is not null, triggered);
     }
 
     public readonly record struct Result(

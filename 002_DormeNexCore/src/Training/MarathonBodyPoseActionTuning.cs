@@ -30,8 +30,7 @@ public sealed record MarathonBodyActionFrame(
     bool IsUprightStanding,
     bool ConfirmedStanding,
     MarathonRunnerAction? TriggeredAction,
-    IReadOnlyList<MarathonRunnerAction> ContinuousActions,
-    MarathonBodyPoseActionDebug Debug);
+    IReadOnlyList<MarathonRunnerAction> ContinuousActions);
 
 public sealed class MarathonBodyPoseActionCooldown
 {

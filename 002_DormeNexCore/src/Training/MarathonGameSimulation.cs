@@ -50,8 +50,8 @@ public static class MarathonRunRailTuning
         MarathonTrackSegment? previousSegment,
         MarathonTrackSegment? nextSegment)
     {
-        // Only Standard and Bridge pieces get a nonzero clearance.
-        if (segment.Type is not (MarathonSegmentType.Standard or MarathonSegmentType.Bridge))
+        // Only Straight and Bridge pieces get a nonzero clearance.
+        if (segment.Type is not (MarathonSegmentType.Straight or MarathonSegmentType.Bridge))
         {
             return new MarathonRunRailClearance(0, 0);
         }

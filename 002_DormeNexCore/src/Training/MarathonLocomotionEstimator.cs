@@ -21,7 +21,7 @@ public sealed class MarathonLocomotionEstimator
         var rightHip = CameraPosePoints.Get(pose, "rightHip", 0.5);
         // A jump, a duck, a non-finite time or any missing shoulder or hip clears all history and
         // stops the runner at once.
-        if (!double.IsFinite(timestamp) || action is MarathonBodyAction.Jump or MarathonBodyAction.Duck || leftShoulder is null || rightShoulder is null || leftHip is null || rightHip is null)
+        if (!double.IsFinite(timestamp) || action is MarathonBodyAction.Jumping or MarathonBodyAction.Squatting || leftShoulder is null || rightShoulder is null || leftHip is null || rightHip is null)
         { Reset(); return 0; }
 
         var delta = _lastTimestamp is { } last ? timestamp - last : 0;
@@ -29,10 +29,6 @@ public sealed class MarathonLocomotionEstimator
         // becomes the first new sample.
         if (delta is < 0 or > 0.3) Reset();
         _lastTimestamp = timestamp;
-
-        // During a turn the speed is held but the samples are dropped, so swing measured across a
-        // body rotation never counts.
-        if (action is MarathonBodyAction.Left or MarathonBodyAction.Right) { _samples.Clear(); return Speed; }
 
         var cx = (leftHip.X + rightHip.X) / 2;
         var cy = (leftHip.Y + rightHip.Y) / 2;

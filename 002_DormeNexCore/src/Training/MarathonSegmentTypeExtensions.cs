@@ -3,7 +3,7 @@ namespace DormeNex.Core.Training;
 public static class MarathonSegmentTypeExtensions
 {
     /// <summary>
-    /// Only the two curve types count as turns. Every other segment type counts as straight.
+    /// Only the two turn types count as turns. Every other segment type counts as straight.
     /// </summary>
-    public static bool IsTurn(this MarathonSegmentType type) => type is MarathonSegmentType.CurveLeft or MarathonSegmentType.CurveRight;
+    public static bool IsTurn(this MarathonSegmentType type) => type is MarathonSegmentType.TurnLeft or MarathonSegmentType.TurnRight;
 }

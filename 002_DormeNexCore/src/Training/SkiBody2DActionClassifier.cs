@@ -95,7 +95,7 @@ public sealed class SkiBody2DActionClassifier
         if (desired == 0) { _direction = _candidate = 0; _candidateSince = null; }
         else if (desired != _direction) { if (desired != _candidate || _candidateSince is null) { _candidate = desired; _candidateSince = timestamp; } if (timestamp - _candidateSince >= .1) { _direction = desired; _candidateSince = null; } }
         else _candidateSince = null;
-        var action = jump.Airborne ? MarathonBodyAction.Jumping : _crouched ? MarathonBodyAction.Crouching : MarathonBodyAction.Standing;
+        var action = jump.Airborne ? MarathonBodyAction.Jumping : _crouched ? MarathonBodyAction.Squatting : MarathonBodyAction.Standing;
         // Jump triggers closer than 0.45 s apart are suppressed.
         var triggered = jump.Triggered && (_lastJump is null || timestamp - _lastJump >= .45);
         if (triggered) _lastJump = timestamp;
