@@ -10,7 +10,7 @@ public sealed record FollowAlongLevelItem(
     string VideoPath,
     string PosePath,
     IReadOnlyList<string> Landmarks,
-    bool IsCustom)
+    bool IsCustom = false)
 {
     /// <summary>
     /// Only custom levels show the delete control; built-in levels collapse it.

@@ -36,4 +36,21 @@ internal static class AppDisplayPreference
             CrashLog.Write("Save display preference", exception);
         }
     }
+
+    /// <summary>
+    /// 读取保存的界面比例；没有保存或无法读取时为 1。
+    /// </summary>
+    public static double Load()
+    {
+        try
+        {
+            return double.TryParse(File.ReadAllText(PathName), NumberStyles.Float, CultureInfo.InvariantCulture, out var value)
+                ? value
+                : 1.0;
+        }
+        catch (Exception exception) when (exception is IOException or UnauthorizedAccessException)
+        {
+            return 1.0;
+        }
+    }
 }

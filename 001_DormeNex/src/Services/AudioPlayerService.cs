@@ -1,4 +1,3 @@
-using DormeNex.Core.Services;
 using System;
 using System.IO;
 using Windows.Media.Core;

@@ -40,7 +40,7 @@ internal static class CameraPosePreview
     /// <summary>
     /// 等比缩放居中绘制镜像预览与骨骼点。
     /// </summary>
-    public static void Draw(SKPaintSurfaceEventArgs e, SKBitmap bitmap, BodyPoseResult pose)
+    public static void Draw(SKPaintSurfaceEventArgs e, SKBitmap bitmap, BodyPoseResult? pose = null)
     {
         var canvas = e.Surface.Canvas;
         canvas.Clear(new SKColor(20, 38, 57));

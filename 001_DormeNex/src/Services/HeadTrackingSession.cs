@@ -39,7 +39,7 @@ public sealed class HeadTrackingSession : IDisposable
 
     public IReadOnlyList<CameraDeviceInfo> AvailableCameras { get; private set; } = [];
     public CameraDeviceInfo? SelectedCamera { get; private set; }
-    public HeadDirection CurrentDirection { get; private set; } = HeadDirection.Center;
+    public HeadDirection CurrentDirection { get; private set; } = HeadDirection.None;
     public bool IsRunning => _cameraService.IsCapturing;
     public bool IsReady => _frameProcessor.IsReady && SelectedCamera is not null;
 
@@ -173,7 +173,7 @@ public sealed class HeadTrackingSession : IDisposable
 
         // Tracking state is reset before capture so the first lost frame raises TrackingLost again
         // and listeners start from Center.
-        CurrentDirection = HeadDirection.Center;
+        CurrentDirection = HeadDirection.None;
         _hasTracking = false;
         _trackingLostNotified = false;
         DirectionChanged?.Invoke(CurrentDirection);
@@ -195,7 +195,7 @@ public sealed class HeadTrackingSession : IDisposable
             return;
         }
         await _cameraService.StopCaptureAsync();
-        CurrentDirection = HeadDirection.Center;
+        CurrentDirection = HeadDirection.None;
         DirectionChanged?.Invoke(CurrentDirection);
     }
 
@@ -208,7 +208,7 @@ public sealed class HeadTrackingSession : IDisposable
 
         // A None state means no pose was found; TrackingLost fires once per loss, and direction
         // falls back to Center.
-        if (observation.State == CervicalPostureState.None)
+        if (observation.State == CervicalPostureState.NoHeadDetected)
         {
             _hasTracking = false;
             if (!_trackingLostNotified)
@@ -216,7 +216,7 @@ public sealed class HeadTrackingSession : IDisposable
                 _trackingLostNotified = true;
                 TrackingLost?.Invoke();
             }
-            SetDirection(HeadDirection.Center);
+            SetDirection(HeadDirection.None);
             return;
         }
 
@@ -255,7 +255,7 @@ public sealed class HeadTrackingSession : IDisposable
         }
         CurrentDirection = nextDirection;
         DirectionChanged?.Invoke(nextDirection);
-        StatusChanged?.Invoke(nextDirection == HeadDirection.Center ? "头部已回到中间位置。" : DirectionText(nextDirection));
+        StatusChanged?.Invoke(nextDirection == HeadDirection.None ? "头部已回到中间位置。" : DirectionText(nextDirection));
     }
 
     private void HandleCameraError(string message) => StatusChanged?.Invoke(message);

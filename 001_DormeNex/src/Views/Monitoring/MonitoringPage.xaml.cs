@@ -1,7 +1,6 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Navigation;
-using LiveChartsCore.SkiaSharpView.WinUI;
 using DormeNex.Views.Statistics;
 using Microsoft.UI.Xaml.Media.Animation;
 

@@ -46,6 +46,33 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
     private float? _verticalRatio;
 
     /// <summary>
+    /// Joins the camera's frames to the frame processor, its observations to this view model and
+    /// to the monitoring service, and the service's snapshots and reminders back to this view
+    /// model; events are handled on the dispatcher of the thread that creates it.
+    /// </summary>
+    public MonitoringViewModel(
+        CervicalMonitoringService monitoringService,
+        CameraService cameraService,
+        FrameProcessor frameProcessor,
+        AudioPlayerService audioPlayer,
+        NotificationService notificationService)
+    {
+        _monitoringService = monitoringService;
+        _cameraService = cameraService;
+        _frameProcessor = frameProcessor;
+        _audioPlayer = audioPlayer;
+        _notificationService = notificationService;
+        _dispatcher = DispatcherQueue.GetForCurrentThread();
+
+        _cameraService.OnFrameReceived += _frameProcessor.ProcessFrame;
+        _cameraService.OnError += OnCameraError;
+        _frameProcessor.OnHeadObservation += OnHeadObservation;
+        _frameProcessor.OnHeadObservation += _monitoringService.HandleObservation;
+        _monitoringService.OnSnapshotUpdated += OnSnapshotUpdated;
+        _monitoringService.OnReminderTriggered += OnReminderTriggered;
+    }
+
+    /// <summary>
     /// Computed properties have no change tracking of their own. Each setter must raise events for
     /// every property derived from it, so adding a derived property means adding its name to these
     /// lists.
@@ -366,7 +393,7 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
                 return null;
             }
 
-            return CurrentState == CervicalPostureState.None
+            return CurrentState == CervicalPostureState.NoHeadDetected
                 ? "未检测到头部，请调整坐姿、距离或光线。"
                 : null;
         }
@@ -382,7 +409,7 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
         await RefreshCameraStateAsync();
         ResetLiveMetrics();
         ResetPoseMetrics();
-        CurrentState = CervicalPostureState.None;
+        CurrentState = CervicalPostureState.NoHeadDetected;
         RuntimeMonitoringMessage = CurrentState.Hint();
         UpdateStatusMessage();
     }
@@ -440,7 +467,7 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
         StopCurrentAudio();
         ResetLiveMetrics();
         ResetPoseMetrics();
-        CurrentState = CervicalPostureState.None;
+        CurrentState = CervicalPostureState.NoHeadDetected;
 
         if (!await _cameraService.StartCaptureAsync(SelectedCamera?.DeviceId))
         {
@@ -627,7 +654,7 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
             RuntimeMonitoringMessage = snapshot.State.Hint();
             // Audio stops as soon as a snapshot shows no head or a non-alerting state. A later
             // reminder can then start a fresh cue.
-            if (snapshot.State == CervicalPostureState.None || !snapshot.State.IsAlerting())
+            if (snapshot.State == CervicalPostureState.NoHeadDetected || !snapshot.State.IsAlerting())
             {
                 StopCurrentAudio();
             }
@@ -759,7 +786,7 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
             return;
         }
 
-        StatusMessage = CurrentState == CervicalPostureState.None ? "未检测到头部，请调整坐姿、距离或光线。" : "监测进行中";
+        StatusMessage = CurrentState == CervicalPostureState.NoHeadDetected ? "未检测到头部，请调整坐姿、距离或光线。" : "监测进行中";
     }
 
     private void Notify(params string[] propertyNames)
@@ -789,5 +816,22 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
             IsMonitoring = false;
         }
         StopCurrentAudio();
+    }
+
+    /// <summary>
+    /// Undoes the constructor's joins and releases the camera, the detector and the player this
+    /// view model was given.
+    /// </summary>
+    public void Dispose()
+    {
+        _cameraService.OnFrameReceived -= _frameProcessor.ProcessFrame;
+        _cameraService.OnError -= OnCameraError;
+        _frameProcessor.OnHeadObservation -= OnHeadObservation;
+        _frameProcessor.OnHeadObservation -= _monitoringService.HandleObservation;
+        _monitoringService.OnSnapshotUpdated -= OnSnapshotUpdated;
+        _monitoringService.OnReminderTriggered -= OnReminderTriggered;
+        _cameraService.Dispose();
+        _frameProcessor.Dispose();
+        _audioPlayer.Dispose();
     }
 }

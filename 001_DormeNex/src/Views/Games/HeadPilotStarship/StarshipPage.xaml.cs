@@ -7,7 +7,6 @@ using Microsoft.Web.WebView2.Core;
 using SkiaSharp;
 using SkiaSharp.Views.Windows;
 using DormeNex.Core.Starship;
-using DormeNex.Core.Starship.State;
 using DormeNex.Core.Training;
 using DormeNex.MediaPipe.Models;
 using DormeNex.Services;
@@ -302,7 +301,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
         // or a resume, the run then advances by at most that much instead of one large jump.
         var elapsed = Math.Clamp(_clock.Elapsed.TotalSeconds, 0, 0.05);
         _clock.Restart();
-        if (_engine.Phase == StarshipRunPhase.Playing)
+        if (_engine.Phase == StarshipRunPhase.Running)
         {
             _runTime += elapsed;
             _engine.HandleDirection(_currentDirection, _runTime);
@@ -310,14 +309,14 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
             // therefore moves in the same frame the engine locks the direction.
             ApplyCommittedManeuver();
             _engine.Tick(elapsed);
-            if (_engine.Phase == StarshipRunPhase.Playing)
+            if (_engine.Phase == StarshipRunPhase.Running)
             {
                 foreach (var worldEvent in _world.Tick(elapsed))
                 {
                     // A hazard earlier in the same batch can end the run. Later events in that
                     // tick are then ignored, so nothing is scored or lost after game over.
-                    if (_engine.Phase != StarshipRunPhase.Playing) break;
-                    if (worldEvent.Type == StarshipVisualEventType.Hazard)
+                    if (_engine.Phase != StarshipRunPhase.Running) break;
+                    if (worldEvent.Type == StarshipVisualEventType.HazardCollision)
                     {
                         _engine.HitHazard();
                         QueueVisualEvent(worldEvent.Type, worldEvent.Position.X, worldEvent.Position.Y, _world.RenderZ(worldEvent.Position.Z));
@@ -334,7 +333,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
                     var collected = worldEvent.WithinCollectRadius && _engine.CollectCurrentSupply();
                     if (!collected) _engine.MissCurrentSupply(22);
                     QueueVisualEvent(
-                        collected ? StarshipVisualEventType.Collected : StarshipVisualEventType.Missed,
+                        collected ? StarshipVisualEventType.SupplyCollected : StarshipVisualEventType.SupplyMissed,
                         worldEvent.Position.X,
                         worldEvent.Position.Y,
                         _world.RenderZ(worldEvent.Position.Z),
@@ -383,7 +382,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
     private void PrepareCurrentSupply()
     {
         // When the run is not in Playing, null is passed so no new supply appears after game over.
-        _world.PresentSupply(_engine.Phase == StarshipRunPhase.Playing ? _engine.CurrentSupply : null);
+        _world.PresentSupply(_engine.Phase == StarshipRunPhase.Running ? _engine.CurrentSupply : null);
         _appliedManeuverSupplyId = null;
     }
 
@@ -446,7 +445,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
             SetupStatusText.Text = status;
             // While paused, the status line keeps its pause message and is not overwritten by
             // tracking status.
-            if (!_hasStarted || _engine.Phase != StarshipRunPhase.Paused)
+            if (!_hasStarted || _engine.Phase != StarshipRunPhase.PausedForTrackingLoss)
             {
                 TrackingStatusText.Text = status;
             }
@@ -622,7 +621,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
             _sceneSessionId,
             _sceneSequence++,
             StarshipRendererPhaseMapping.Map(_hasStarted, _manualPause, _engine.Phase),
-            _isCockpitView ? StarshipCameraMode.Cockpit : StarshipCameraMode.Orbit,
+            _isCockpitView ? StarshipCameraMode.Cockpit : StarshipCameraMode.ThirdPerson,
             events);
     }
 
@@ -662,14 +661,14 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
     /// </summary>
     private static HeadDirection MapDirection(HeadDirection direction) => direction switch
     {
-        HeadDirection.Down => HeadDirection.Center,
+        HeadDirection.Down => HeadDirection.None,
         _ => direction
     };
 
     private static string SupplyKindTitle(StarshipSupplyKind kind) => kind switch
     {
         StarshipSupplyKind.Fuel => "燃料补给",
-        StarshipSupplyKind.Cargo => "生命支持",
+        StarshipSupplyKind.LifeSupport => "生命支持",
         _ => "能量核心"
     };
 

@@ -21,7 +21,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
 
     private void InitializeDisplay()
     {
-        _display = new GameDisplayController(this, GameViewingPosture.FacingScreen, ArrangeDisplay);
+        _display = new GameDisplayController(this, GameViewingPosture.Standing, ArrangeDisplay);
         HeaderPanel.SizeChanged += (_, _) => ApplyWebDisplay();
     }
 
@@ -91,7 +91,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
     private readonly BodyTrackingSession _bodyTracking = new(
         frameInterval: TimeSpan.FromMilliseconds(33));
     private readonly MarathonBodyPoseActionClassifier _classifier = new();
-    private MarathonRunEngine _engine = new(course: MarathonCourse.ShenzhenMarathon);
+    private MarathonRunEngine _engine = new(course: MarathonCourse.Shenzhen);
     private readonly MarathonLocomotionEstimator _locomotion = new();
     private readonly MarathonBodyPoseActionCooldown _poseActionCooldown =
         new(TimeSpan.FromSeconds(0.6));
@@ -259,7 +259,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
 
     private async Task StartRunAsync()
     {
-        _engine = new MarathonRunEngine(course: MarathonCourse.ShenzhenMarathon);
+        _engine = new MarathonRunEngine(course: MarathonCourse.Shenzhen);
         _rescueComplete = false;
         _lastReliablePoseTime = 0;
         _classifier.Reset();
@@ -315,7 +315,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
             PoseCanvas.Invalidate();
             return;
         }
-        if (frame.BodyAction == MarathonBodyAction.TrackingDegraded)
+        if (frame.BodyAction == MarathonBodyAction.NoPose)
         {
             _engine.PauseForTrackingLoss();
             _engine.StopLocomotion();
@@ -329,7 +329,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
         }
         // Coming back from a tracking loss also requires a confirmed standing pose before the run
         // and the music resume.
-        if (_engine.Snapshot.Phase == MarathonRunPhase.TrackingLost)
+        if (_engine.Snapshot.Phase == MarathonRunPhase.PausedForTrackingLoss)
         {
             if (!frame.ConfirmedStanding)
             {
@@ -476,7 +476,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
     {
         // On the Shenzhen course a submitted turn is marked consumed at once. On any other course
         // it is only consumed once the engine reports it as the queued turn.
-        if (_engine.Snapshot.Course != MarathonCourse.ShenzhenMarathon &&
+        if (_engine.Snapshot.Course != MarathonCourse.Shenzhen &&
             _engine.Snapshot.QueuedTurn != action) return;
         _consumedPoseTurnAction = action;
     }
@@ -616,7 +616,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
         ActionIcon.Visibility = ActionText.Visibility = hasChallenge ? Visibility.Collapsed : Visibility.Visible;
         // Status text is only shown while uncalibrated or paused for tracking loss.
         DetectionStatusText.Visibility = !_classifier.IsCalibrated ||
-            snapshot.Phase == MarathonRunPhase.TrackingLost
+            snapshot.Phase == MarathonRunPhase.PausedForTrackingLoss
             ? Visibility.Visible : Visibility.Collapsed;
     }
 
@@ -661,11 +661,11 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
     private static string GameOverReason(MarathonRunGameOverReason? reason) =>
         reason?.Kind switch
         {
-            MarathonRunGameOverReasonKind.Collision =>
+            MarathonRunGameOverReasonKind.ObstacleCollision =>
                 reason.ObstacleType == MarathonObstacleType.LowHurdle ? "撞上低栏" : "撞上横杆",
-            MarathonRunGameOverReasonKind.WrongAction =>
+            MarathonRunGameOverReasonKind.WrongTurn =>
                 $"需要{ActionTitle(reason.ExpectedAction!.Value)}，当前是{ActionTitle(reason.ActualAction!.Value)}",
-            MarathonRunGameOverReasonKind.FellOff => "冲出跑道",
+            MarathonRunGameOverReasonKind.OffTrack => "冲出跑道",
             _ => "跑酷终止"
         };
 
@@ -684,10 +684,10 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
 
     private static string ActionDescription(MarathonBodyActionFrame frame) => frame.BodyAction switch
     {
-        MarathonBodyAction.Jump => "体感输入：跳跃",
-        MarathonBodyAction.Crouch => "体感输入：下蹲",
-        _ when frame.DirectionAction == MarathonDirectionAction.Left => "体感输入：向左换道",
-        _ when frame.DirectionAction == MarathonDirectionAction.Right => "体感输入：向右换道",
+        MarathonBodyAction.Jumping => "体感输入：跳跃",
+        MarathonBodyAction.Squatting => "体感输入：下蹲",
+        _ when frame.DirectionAction == MarathonDirectionAction.MoveLeft => "体感输入：向左换道",
+        _ when frame.DirectionAction == MarathonDirectionAction.MoveRight => "体感输入：向右换道",
         _ => frame.ConfirmedStanding ? "站立已确认" : "站立检测中"
     };
 
@@ -695,10 +695,10 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
     {
         var action = frame.BodyAction switch
         {
-            MarathonBodyAction.Jump => MarathonRunnerAction.Jump,
-            MarathonBodyAction.Crouch => MarathonRunnerAction.Crouch,
-            _ when frame.DirectionAction == MarathonDirectionAction.Left => MarathonRunnerAction.TurnLeft,
-            _ when frame.DirectionAction == MarathonDirectionAction.Right => MarathonRunnerAction.TurnRight,
+            MarathonBodyAction.Jumping => MarathonRunnerAction.Jump,
+            MarathonBodyAction.Squatting => MarathonRunnerAction.Crouch,
+            _ when frame.DirectionAction == MarathonDirectionAction.MoveLeft => MarathonRunnerAction.TurnLeft,
+            _ when frame.DirectionAction == MarathonDirectionAction.MoveRight => MarathonRunnerAction.TurnRight,
             _ => (MarathonRunnerAction?)null
         };
         if (frame.BodyAction == MarathonBodyAction.Calibrating)
@@ -1042,7 +1042,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
         ? _manuallyPaused ? "UserPaused" : snapshot.Phase switch
         {
             MarathonRunPhase.Running => "Running",
-            MarathonRunPhase.TrackingLost => "TrackingLost",
+            MarathonRunPhase.PausedForTrackingLoss => "TrackingLost",
             MarathonRunPhase.OffTrackFalling => "OffTrackFalling",
             _ => "GameOver"
         }

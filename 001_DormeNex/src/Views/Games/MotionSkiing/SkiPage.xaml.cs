@@ -22,7 +22,7 @@ public sealed partial class SkiPage : Page, DormeNex.Services.IAsyncNavigationCl
     private GameDisplayController _display;
 
     private void InitializeDisplay() =>
-        _display = new(this, GameViewingPosture.SeatedForward, ArrangeDisplay);
+        _display = new(this, GameViewingPosture.Standing, ArrangeDisplay);
 
     private void ArrangeDisplay(GameDisplayMetrics m)
     {
@@ -446,7 +446,7 @@ public sealed partial class SkiPage : Page, DormeNex.Services.IAsyncNavigationCl
                     MirrorToggle.IsChecked == true);
                 // Calibrating or losing full-body framing pauses the scene and music, the same as
                 // a tracking timeout.
-                if (frame.BodyAction is MarathonBodyAction.Calibrating or MarathonBodyAction.WaitingForFullBody)
+                if (frame.BodyAction is MarathonBodyAction.Calibrating or MarathonBodyAction.NoPose)
                 {
                     await PauseForTrackingAsync();
                     if (!IsInactive)
@@ -472,7 +472,7 @@ public sealed partial class SkiPage : Page, DormeNex.Services.IAsyncNavigationCl
                     !_incident && frame.Tuck, !_incident && frame.Jump, "trackingLost");
                 if (IsInactive) return;
                 if (!_incident)
-                    ActionText.Text = frame.BodyAction == MarathonBodyAction.Jump ? "跳跃" :
+                    ActionText.Text = frame.BodyAction == MarathonBodyAction.Jumping ? "跳跃" :
                         frame.Tuck ? "下蹲" : frame.Steering < 0 ? "左转" :
                         frame.Steering > 0 ? "右转" : "直行";
                 if (!_incident) SetStatus(_sceneStatus);

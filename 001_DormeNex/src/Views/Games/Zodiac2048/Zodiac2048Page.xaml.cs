@@ -39,7 +39,7 @@ public sealed partial class Zodiac2048Page : Page, IAsyncNavigationCleanup
 
     private void InitializeDisplay()
     {
-        _display = new GameDisplayController(this, GameViewingPosture.DeskTop, ArrangeDisplay);
+        _display = new GameDisplayController(this, GameViewingPosture.Seated, ArrangeDisplay);
         GameArea.SizeChanged += (_, _) => ArrangeBoard();
     }
 
