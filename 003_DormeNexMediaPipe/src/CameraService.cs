@@ -46,7 +46,7 @@ public class CameraService : IDisposable
         return devices.Select(d => new CameraDeviceInfo(
             d.Id,
             d.Name,
-            IsFront: d.EnclosureLocation?.Panel != Windows.Devices.Enumeration.Panel.Back
+            IsExternal: d.EnclosureLocation?.Panel is null or Windows.Devices.Enumeration.Panel.Unknown
         )).ToList();
     }
 

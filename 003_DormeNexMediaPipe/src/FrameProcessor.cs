@@ -135,10 +135,10 @@ public class FrameProcessor : IDisposable
         }
         else
         {
-            // Without metrics, listeners still receive a Transitioning observation with zero
+            // Without metrics, listeners still receive a NoHeadDetected observation with zero
             // scores and NaN ratios.
             OnHeadObservation?.Invoke(new CervicalMonitoringObservation(
-                CervicalPostureState.Transitioning,
+                CervicalPostureState.NoHeadDetected,
                 frame.Timestamp,
                 0f,
                 0f,
