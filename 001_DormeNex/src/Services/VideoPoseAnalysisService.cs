@@ -71,10 +71,12 @@ public sealed class VideoPoseAnalysisService
                         new PoseRecord
                         {
                             // MediaPipe uses a top-left origin; stored coordinates are flipped vertically.
+                            // BodyPoseDetector mirrors X for the camera preview; the video is shown
+                            // unmirrored, so X is mirrored back to line up with it.
                             Landmarks = result.Landmarks.Select(landmark => new LandmarkPoint
                             {
                                 Name = landmark.Name,
-                                X = landmark.X,
+                                X = 1f - landmark.X,
                                 Y = 1f - landmark.Y,
                                 Confidence = landmark.Confidence
                             }).ToList(),

@@ -487,16 +487,20 @@ public sealed partial class DanceLevelSelectPage : Page
     }
 
     /// <summary>
-    /// When the video ends during gameplay it loops from the start; in Paused or Calibration mode
-    /// the end is ignored. The check runs on the UI thread because _mode is only changed there.
+    /// When the video ends during gameplay the level ends and the result panel shows; in Paused or
+    /// Calibration mode the end is ignored. The check runs on the UI thread because _mode is only
+    /// changed there.
     /// </summary>
     private void OnMediaEnded(MediaPlayer sender, object args)
     {
         _ = DispatcherQueue.TryEnqueue(() =>
         {
             if (_isDisposed || _mode != TrainingMode.Gameplay) return;
-            sender.PlaybackSession.Position = TimeSpan.Zero;
-            sender.Play();
+            _mode = TrainingMode.Paused;
+            PlayPauseButton.Visibility = Visibility.Collapsed;
+            ResultScoreText.Text = $"得分 {_scoringEngine.Score}";
+            ResultMatchText.Text = $"匹配度 {_scoringEngine.MatchPercentage:F0}% · 最高连击 {_scoringEngine.HighestCombo}";
+            ResultPanel.Visibility = Visibility.Visible;
         });
     }
 
