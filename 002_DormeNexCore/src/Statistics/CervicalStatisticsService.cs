@@ -32,9 +32,9 @@ public class CervicalStatisticsService
   {
     // Only the 200 most recent sessions are read, so a window reaching back past them is covered
     // only in part.
-    var sessions = await _repository.FetchRecentSessionsAsync(200);
+    var sessions = (await _repository.FetchRecentSessionsAsync(200)).Select(ToLocalTime);
     // The cutoff is inclusive: days = 30 keeps today plus the 30 dates before it.
-    var cutoff = DateTime.UtcNow.Date.AddDays(-days);
+    var cutoff = DateTime.Today.AddDays(-days);
 
     return sessions
       .Where(s => s.Timestamp.Date >= cutoff)
@@ -60,9 +60,9 @@ public class CervicalStatisticsService
   /// </summary>
   public async Task<List<CervicalWeeklyStatistic>> GetWeeklyStatsAsync(int weeks = 12)
   {
-    var sessions = await _repository.FetchRecentSessionsAsync(200);
+    var sessions = (await _repository.FetchRecentSessionsAsync(200)).Select(ToLocalTime);
     // The cutoff is not aligned to a Monday, so the oldest week may hold only some of its days.
-    var cutoff = DateTime.UtcNow.Date.AddDays(-weeks * 7);
+    var cutoff = DateTime.Today.AddDays(-weeks * 7);
 
     return sessions
       .Where(s => s.Timestamp.Date >= cutoff)
@@ -91,14 +91,14 @@ public class CervicalStatisticsService
   /// </summary>
   public async Task<List<CervicalMonthlyStatistic>> GetMonthlyStatsAsync(int months = 12)
   {
-    var sessions = await _repository.FetchRecentSessionsAsync(200);
+    var sessions = (await _repository.FetchRecentSessionsAsync(200)).Select(ToLocalTime);
     // The cutoff keeps today's day of the month, so the oldest month may hold only part of that
     // month.
-    var cutoff = DateTime.UtcNow.Date.AddMonths(-months);
+    var cutoff = DateTime.Today.AddMonths(-months);
 
     return sessions
       .Where(s => s.Timestamp.Date >= cutoff)
-      .GroupBy(s => new DateTime(s.Timestamp.Year, s.Timestamp.Month, 1))
+      .GroupBy(s => new DateTime(s.Timestamp.Year, s.Timestamp.Month, 1, 0, 0, 0, DateTimeKind.Local))
       .Select(g =>
       {
         var distinctDays = g.Select(s => s.Timestamp.Date).Distinct().Count();
@@ -115,6 +115,13 @@ public class CervicalStatisticsService
       .OrderByDescending(m => m.MonthStart)
       .ToList();
   }
+
+  /// <summary>
+  /// Stored timestamps are UTC (SQLite gives them back unspecified); days, weeks and months are
+  /// counted in local time, as the pages show them.
+  /// </summary>
+  private static CervicalSessionSummary ToLocalTime(CervicalSessionSummary session) =>
+    session with { Timestamp = DateTime.SpecifyKind(session.Timestamp, DateTimeKind.Utc).ToLocalTime() };
 
   /// <summary>
   /// Returns the Monday of the week containing the given date.
