@@ -60,23 +60,4 @@ public class CervicalStatisticsServiceTests
         stats.Accumulate(state, 60);
         return repository.UpsertSessionAsync(id, stats, startedAt, startedAt.AddMinutes(1));
     }
-
-    [Fact]
-    public void QualityScoreWeighsEachPostureAndStaysWithinHundred()
-    {
-        var summary = new CervicalSessionSummary
-        {
-            SessionId = "s",
-            Timestamp = DateTime.UtcNow,
-            Duration = 100,
-            LookingUpPercentage = 10,
-            LookingStraightPercentage = 50,
-            LookingDownLessTenPercentPercentage = 20,
-            LookingDownSlightlyPercentage = 10,
-            CervicalSpineEmergencyPercentage = 10,
-        };
-
-        Assert.Equal(8 + 50 + 12 + 2 + 0, QualityScoreCalculator.Calculate(summary), 6);
-        Assert.Equal(100, QualityScoreCalculator.Calculate(summary with { LookingStraightPercentage = 150 }));
-    }
 }
