@@ -16,12 +16,15 @@ public sealed partial class OnboardingPage : Page
     /// <summary>
     /// Wired to the button's Click in the XAML, so the save below runs on the UI thread.
     /// </summary>
-    private void OnGetStarted(object sender, RoutedEventArgs e)
+    private async void OnGetStarted(object sender, RoutedEventArgs e)
     {
         // Persist that onboarding is complete.
         var ctx = DormeNexDbContext.CreateDefault();
         // Readers must match this exact key and the string "true".
         ctx.UserPreferences.Add(new UserPreferenceEntity { Key = "onboarding_completed", Value = "true" });
         ctx.SaveChanges();
+        // Then on to the main app, as later runs start.
+        if (App.MainWindow is MainWindow mainWindow)
+            await mainWindow.ReturnToTrainingAsync();
     }
 }
