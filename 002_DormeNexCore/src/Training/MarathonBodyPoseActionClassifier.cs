@@ -85,6 +85,82 @@ public sealed class MarathonBodyPoseActionClassifier
     }
 
     /// <summary>
+    /// The first CalibrationFrames frames with both shoulders set the standing baseline (medians of
+    /// the shoulder height and tilt). After that, heights are read against the baseline in
+    /// shoulder widths: rising past JumpThresholdMultiplier, or rising JumpRiseThresholdMultiplier
+    /// from a recent dip, is a jump (triggered once, then JumpCooldownSeconds apart); sinking past
+    /// SquatThresholdMultiplier for SquatConfirmSeconds is a squat. A null pose or missing shoulder
+    /// gives NoPose and drops held direction and standing, but keeps the calibration.
+    /// </summary>
+    public MarathonBodyActionFrame Classify(BodyPoseResult? pose, DateTime timestamp)
+    {
+        var hipJump = _jump.Update(pose, (timestamp - DateTime.UnixEpoch).TotalSeconds);
+        if (!TryMeasure(pose, out var measurement))
+        {
+            ResetDirectionRecognition();
+            _standingFrames = 0;
+            _squatCandidateSince = null;
+            ClearJumpPreparation();
+            _previousBodyAction = MarathonBodyAction.NoPose;
+            return Frame(MarathonBodyAction.NoPose);
+        }
+
+        if (!IsCalibrated)
+        {
+            _calibrationY.Add(measurement.ShoulderCenterY);
+            _calibrationAngles.Add(measurement.ShoulderAngleDegrees);
+            if (_calibrationY.Count >= _tuning.CalibrationFrames)
+            {
+                _baseShoulderY = Median(_calibrationY);
+                _baseShoulderAngle = Median(_calibrationAngles);
+                IsCalibrated = true;
+            }
+            _previousBodyAction = MarathonBodyAction.Calibrating;
+            return Frame(MarathonBodyAction.Calibrating);
+        }
+
+        var width = measurement.ShoulderWidth;
+        // Image Y grows downward, so a positive difference means the shoulders sit lower than the
+        // standing baseline.
+        var differenceY = measurement.ShoulderCenterY - _baseShoulderY!.Value;
+        var angle = measurement.ShoulderAngleDegrees - _baseShoulderAngle!.Value;
+        UpdateJumpPreparation(differenceY, measurement.ShoulderCenterY, _tuning.JumpPrepThresholdMultiplier * width, timestamp);
+        var jumping = -differenceY > _tuning.JumpThresholdMultiplier * width
+            || IsInsideJumpPrepWindow(timestamp) && _recentPreparedLowY - measurement.ShoulderCenterY > _tuning.JumpRiseThresholdMultiplier * width
+            || hipJump.Airborne;
+        if (differenceY > _tuning.SquatThresholdMultiplier * width) _squatCandidateSince ??= timestamp;
+        else _squatCandidateSince = null;
+        var action = jumping ? MarathonBodyAction.Jumping
+            : _squatCandidateSince is { } since && timestamp - since >= TimeSpan.FromSeconds(_tuning.SquatConfirmSeconds) ? MarathonBodyAction.Squatting
+            : MarathonBodyAction.Standing;
+
+        MarathonRunnerAction? triggered = null;
+        if (action == MarathonBodyAction.Jumping && _previousBodyAction != MarathonBodyAction.Jumping &&
+            (_lastJumpAt is not { } lastJump || timestamp - lastJump >= TimeSpan.FromSeconds(_tuning.JumpCooldownSeconds)))
+        {
+            triggered = MarathonRunnerAction.Jump;
+            _lastJumpAt = timestamp;
+            ClearJumpPreparation();
+        }
+        // The baseline follows slow drift (the player stepping closer or away) only on calm
+        // standing frames.
+        if (action == MarathonBodyAction.Standing && _squatCandidateSince is null && _lastJumpPrepAt is null)
+            _baseShoulderY += _tuning.BaseYAlpha * differenceY;
+        _previousBodyAction = action;
+
+        var direction = StabilizeDirection(DirectionForAngle(angle), angle);
+        var isStanding = action == MarathonBodyAction.Standing;
+        var isUpright = isStanding && Math.Abs(angle) <= _tuning.DirectionReleaseAngleDegrees;
+        _standingFrames = isUpright ? _standingFrames + 1 : 0;
+        var continuous = new List<MarathonRunnerAction>();
+        if (action == MarathonBodyAction.Squatting) continuous.Add(MarathonRunnerAction.Crouch);
+        if (direction == MarathonDirectionAction.MoveLeft) continuous.Add(MarathonRunnerAction.TurnLeft);
+        if (direction == MarathonDirectionAction.MoveRight) continuous.Add(MarathonRunnerAction.TurnRight);
+        return new MarathonBodyActionFrame(action, direction, isStanding, isUpright,
+            _standingFrames >= _tuning.StandingStableFrames, triggered, continuous);
+    }
+
+    /// <summary>
     /// Hysteresis: leaving the middle needs the tilt to pass the enter angle, but returning to the
     /// middle only needs it to fall back inside the release angle. With the defaults of 15 and 6
     /// degrees, a tilt between 6 and 15 keeps whatever lane is already held. A full swing past the
