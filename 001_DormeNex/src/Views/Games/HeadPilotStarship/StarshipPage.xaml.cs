@@ -249,6 +249,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
         _gameTimer.Stop();
         _clock.Stop();
         UpdateHud();
+        _watchdogTimer.Start();
         var sceneReady = await RunSceneAsync();
         // StartRun awaits the scene, so the page may have been disposed meanwhile. Nothing below
         // may run on a disposed page.
@@ -350,11 +351,13 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
         }
         UpdateHud();
         SyncGameScene();
-        // The visibility check makes this block run once. The timer is stopped here, and the final
-        // tick's HUD and scene sync have already gone out.
+        // The visibility check makes this block run once. The timers are stopped here, and the
+        // final tick's HUD and scene sync have already gone out; with no more syncs, the scene's
+        // watchdog would otherwise report a stall over the game-over panel.
         if (_engine.Phase == StarshipRunPhase.GameOver && GameOverPanel.Visibility != Visibility.Visible)
         {
             _gameTimer.Stop();
+            _watchdogTimer.Stop();
             // The GameOver visual event is queued only once per run.
             if (!_gameOverEventSent)
             {
