@@ -60,4 +60,16 @@ public class MarathonBodyPoseActionClassifierTests
         // Squats and leans need several frames before they count.
         if (frames > 1) Assert.False(seen[0].BodyAction == action && seen[0].DirectionAction == direction);
     }
+
+    [Fact]
+    public void StandingUpFromAHeldSquatIsNoJump()
+    {
+        Calibrated();
+        var squat = Enumerable.Range(0, 30).Select(_ => Next(Body(.15))).ToList();
+        var standUp = Enumerable.Range(0, 10).Select(_ => Next(Body())).ToList();
+
+        Assert.Equal(MarathonBodyAction.Squatting, squat[^1].BodyAction);
+        Assert.DoesNotContain(squat.Concat(standUp), f => f.TriggeredAction == MarathonRunnerAction.Jump);
+        Assert.Equal(MarathonBodyAction.Standing, standUp[^1].BodyAction);
+    }
 }

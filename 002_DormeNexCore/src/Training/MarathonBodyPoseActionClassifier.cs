@@ -400,7 +400,9 @@ public sealed class MarathonHipJumpRecognizer
             _candidateFrames = 0;
             _history.Add(_previous);
             _history.RemoveAll(s => timestamp - s.Time > 0.4);
-            if (_history.Count >= 5 && _history.Max(s => s.Hip) - _history.Min(s => s.Hip) < 0.04 * scale)
+            // A steady level more than 0.15 of the torso below the ground is a held squat, not standing.
+            if (_history.Count >= 5 && _history.Max(s => s.Hip) - _history.Min(s => s.Hip) < 0.04 * scale &&
+                (_ground is null || _history.Average(s => s.Hip) - _ground.Hip < 0.15 * _ground.Scale))
                 _ground = new Sample(timestamp, _history.Average(s => s.Scale), _history.Average(s => s.Hip));
         }
 
