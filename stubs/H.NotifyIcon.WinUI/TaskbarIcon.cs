@@ -42,8 +42,9 @@ public class TaskbarIcon : IDisposable
         var menu = new PopupMenu();
         foreach (var item in (ContextFlyout as MenuFlyout)?.Items ?? [])
         {
-            if (item is MenuFlyoutItem menuItem)
-                menu.Items.Add(new PopupMenuItem(menuItem.Text, (_, _) => Run(menuItem.Command, menuItem.CommandParameter)));
+            // The click comes on H.NotifyIcon's own thread, where WinUI objects can't be read.
+            if (item is MenuFlyoutItem { Command: var command, CommandParameter: var parameter } menuItem)
+                menu.Items.Add(new PopupMenuItem(menuItem.Text, (_, _) => Run(command, parameter)));
             else if (item is MenuFlyoutSeparator)
                 menu.Items.Add(new PopupMenuSeparator());
         }
@@ -51,6 +52,7 @@ public class TaskbarIcon : IDisposable
         _trayIcon = new TrayIconWithContextMenu
         {
             ToolTip = ToolTipText,
+            UseStandardTooltip = true,
             Icon = LoadIcon(IconSource),
             ContextMenu = menu,
         };
