@@ -17,6 +17,10 @@ public partial class App : Application
 
     protected override void OnLaunched(LaunchActivatedEventArgs args)
     {
+        // Subscribed before Register, so a click on a toast comes to this running copy (rather than
+        // starting another) and brings its window back as the tray's 打开 DormeNex does.
+        AppNotificationManager.Default.NotificationInvoked += (_, _) => MainWindow?.DispatcherQueue.TryEnqueue(() =>
+            (MainWindow as DormeNex.MainWindow)?.SystemTrayService.ShowWindow());
         // Registered before any page can ask NotificationService for a toast.
         AppNotificationManager.Default.Register();
         MainWindow = new MainWindow();

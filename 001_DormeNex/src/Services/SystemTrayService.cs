@@ -123,7 +123,7 @@ public class SystemTrayService : IDisposable
         _mainWindow.Hide(false);
     }
 
-    private void ShowWindow()
+    public void ShowWindow()
     {
         _mainWindow.Show(false);
         _mainWindow.Activate();
