@@ -401,9 +401,10 @@ public sealed class MarathonHipJumpRecognizer
             _history.Add(_previous);
             _history.RemoveAll(s => timestamp - s.Time > 0.4);
             // A steady level more than 0.15 of the torso below the ground is a held squat, not standing.
+            var level = _history.Average(s => s.Hip);
             if (_history.Count >= 5 && _history.Max(s => s.Hip) - _history.Min(s => s.Hip) < 0.04 * scale &&
-                (_ground is null || _history.Average(s => s.Hip) - _ground.Hip < 0.15 * _ground.Scale))
-                _ground = new Sample(timestamp, _history.Average(s => s.Scale), _history.Average(s => s.Hip));
+                (_ground is null || level - _ground.Hip < 0.15 * _ground.Scale))
+                _ground = new Sample(timestamp, _history.Average(s => s.Scale), level);
         }
 
         return new(_ground is not null, _candidateFrames > 0, _airborneSince is not null, triggered);
