@@ -1,3 +1,4 @@
+using System.Reflection;
 using DormeNex.Core.Models;
 using DormeNex.Core.Monitoring;
 using DormeNex.Core.Storage;
@@ -40,5 +41,23 @@ public class CervicalMonitoringServiceTests
         Assert.Equal(20, saved.LookingUpPercentage, 6);
         Assert.Equal(40, saved.CervicalSpineEmergencyPercentage, 6);
         Assert.Null(service.CurrentSessionId);
+    }
+
+    [Fact]
+    public async Task AnAutosaveThatFailsToStoreLeavesMonitoringRunning()
+    {
+        var db = new TempDormeNexDb();
+        var service = new CervicalMonitoringService(new CervicalSessionRepository(db.Context));
+        service.Start();
+        db.Dispose();
+
+        // What the 30-second autosave timer runs, on a pool thread as the timer does; an exception
+        // escaping it would end the test process.
+        var autosave = typeof(CervicalMonitoringService).GetMethod("AutoSaveCallback", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        await Task.Run(() => autosave.Invoke(service, [null]));
+        await Task.Delay(200);
+
+        Assert.True(service.IsMonitoring);
+        Assert.ThrowsAny<ObjectDisposedException>(service.Stop);
     }
 }

@@ -12,14 +12,16 @@ public class MarathonRunEngineTests
     }
 
     // Seed 1 on the classic course: segment 3 (60–80 m) turns left, a low hurdle stands at 130 m.
+    // Running to 79.7 m stops at 79.8 m, less than one 0.3 m step before the turn segment's end.
     [Theory]
-    [InlineData(MarathonRunnerAction.TurnLeft, MarathonRunPhase.Running, null)]
-    [InlineData(MarathonRunnerAction.TurnRight, MarathonRunPhase.GameOver, MarathonRunGameOverReasonKind.WrongTurn)]
-    [InlineData(null, MarathonRunPhase.GameOver, MarathonRunGameOverReasonKind.OffTrack)]
-    public void TurnsMustBeTakenInTheTurnWindow(MarathonRunnerAction? input, MarathonRunPhase phase, MarathonRunGameOverReasonKind? reason)
+    [InlineData(75, MarathonRunnerAction.TurnLeft, MarathonRunPhase.Running, null)]
+    [InlineData(79.7, MarathonRunnerAction.TurnLeft, MarathonRunPhase.Running, null)]
+    [InlineData(75, MarathonRunnerAction.TurnRight, MarathonRunPhase.GameOver, MarathonRunGameOverReasonKind.WrongTurn)]
+    [InlineData(75, null, MarathonRunPhase.GameOver, MarathonRunGameOverReasonKind.OffTrack)]
+    public void TurnsMustBeTakenInTheTurnWindow(double pressedAt, MarathonRunnerAction? input, MarathonRunPhase phase, MarathonRunGameOverReasonKind? reason)
     {
         var engine = new MarathonRunEngine();
-        RunTo(engine, 75);
+        RunTo(engine, pressedAt);
         Assert.True(engine.Snapshot.IsInTurnWindow);
         if (input is { } action) engine.Enqueue(action);
         RunTo(engine, 90);

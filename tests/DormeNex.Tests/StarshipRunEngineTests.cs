@@ -40,11 +40,15 @@ public class StarshipRunEngineTests
         Assert.Equal(phase, engine.Phase);
     }
 
-    [Fact]
-    public void HazardEndsTheRun()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void HazardEndsTheRunEvenWhilePausedForTrackingLoss(bool paused)
     {
         var engine = Engine();
+        if (paused) engine.HandleTrackingLost();
         engine.HitHazard();
+        if (paused) engine.HandleTrackingRestored();
 
         Assert.Equal(StarshipRunPhase.GameOver, engine.Phase);
         Assert.Equal(StarshipGameOverReason.HazardCollision, engine.GameOverReason);

@@ -13,15 +13,20 @@ public class StarshipSceneBridgeTests
     private sealed class FakeScenePage : IStarshipSceneExecutor, IStarshipSceneClock
     {
         public long NowMs { get; set; }
+        /// <summary>The page answers a reset once this completes.</summary>
+        public Task ResetAnswered { get; set; } = Task.CompletedTask;
 
-        public Task<string> ExecuteAsync(string script)
+        public async Task<string> ExecuteAsync(string script)
         {
             var argument = JsonNode.Parse(script[(script.IndexOf('(') + 1)..script.LastIndexOf(')')])!;
             var sessionId = (string?)argument["sessionId"];
             if (script.StartsWith("window.starshipScene.reset("))
-                return Task.FromResult($$"""{"accepted":true,"protocolVersion":1,"sessionId":"{{sessionId}}"}""");
+            {
+                await ResetAnswered;
+                return $$"""{"accepted":true,"protocolVersion":1,"sessionId":"{{sessionId}}"}""";
+            }
             var ids = ((JsonArray)argument["visualEvents"]!).Select(e => (long)e!["id"]!);
-            return Task.FromResult($$"""{"accepted":true,"protocolVersion":1,"sessionId":"{{sessionId}}","sequence":{{argument["sequence"]}},"acceptedVisualEventIds":[{{string.Join(",", ids)}}]}""");
+            return $$"""{"accepted":true,"protocolVersion":1,"sessionId":"{{sessionId}}","sequence":{{argument["sequence"]}},"acceptedVisualEventIds":[{{string.Join(",", ids)}}]}""";
         }
     }
 
@@ -47,6 +52,29 @@ public class StarshipSceneBridgeTests
         Assert.Equal([4L], results[1].AcceptedVisualEventIds!);
         Assert.Equal(1, bridge.LastAcknowledgedSequence);
         Assert.Equal(StarshipBridgeState.Ready, bridge.State);
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public async Task ASyncSentDuringTheResetFollowsTheInitialSyncAndAPrepareEndsTheRun(bool prepare)
+    {
+        var page = new FakeScenePage();
+        var reset = new TaskCompletionSource();
+        page.ResetAnswered = reset.Task;
+        using var bridge = new StarshipSceneBridge(page, page);
+        var results = new List<StarshipSyncResult>();
+        bridge.SyncResultReceived += results.Add;
+        bridge.Prepare();
+        bridge.HandlePageMessage(ReadyMessage);
+
+        var run = bridge.RunSessionAsync("run", 1, Payload(0));
+        if (prepare) bridge.Prepare();
+        else Assert.True(bridge.Sync(Payload(1)));
+        reset.SetResult();
+
+        Assert.Equal(!prepare, await run.WaitAsync(TimeSpan.FromSeconds(5)));
+        Assert.Equal(prepare ? [] : [0L, 1L], results.Select(r => r.Sequence!.Value));
     }
 
     [Theory]

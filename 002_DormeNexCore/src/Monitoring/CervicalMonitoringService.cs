@@ -101,18 +101,26 @@ public class CervicalMonitoringService : ICervicalMonitoringService
     }
 
     /// <summary>
-    /// async void: an exception from the save is not observed by the caller.
+    /// async void on the timer's thread: a failed save is caught here, or it would end the
+    /// process; the next autosave or the save on stop writes the session again.
     /// </summary>
     private async void AutoSaveCallback(object? state)
     {
-        await SaveSessionAsync();
+        try
+        {
+            await SaveSessionAsync();
+        }
+        catch (Exception)
+        {
+        }
     }
 
     private async Task SaveSessionAsync()
     {
-        if (CurrentSessionId is null) return;
+        // Read once, so a Stop clearing the id meanwhile cannot leave the save without one.
+        if (CurrentSessionId is not { } sessionId) return;
         await _repository.UpsertSessionAsync(
-            CurrentSessionId,
+            sessionId,
             _stats,
             _sessionStartTime,
             DateTime.UtcNow);

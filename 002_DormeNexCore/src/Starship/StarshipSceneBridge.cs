@@ -49,7 +49,7 @@ public sealed class StarshipSceneBridge : IDisposable
     private long? _watchdogPausedAtMs;
     /// <summary>
     /// RunSessionAsync awaits this gate. It completes true on the first accepted sync and false on
-    /// failure or disposal, and it is cleared once completed so it settles only once.
+    /// failure, a new prepare or disposal, and it is cleared once completed so it settles only once.
     /// </summary>
     private TaskCompletionSource<bool>? _gate;
     private bool _resetInFlight;
@@ -78,6 +78,7 @@ public sealed class StarshipSceneBridge : IDisposable
         FailureReason = null;
         _timeoutCount = 0;
         _watchdogPausedAtMs = null;
+        CompleteGate(false);
         State = StarshipBridgeState.Loading;
         Arm(StarshipWatchdogKind.Ready, ReadyTimeoutMs);
         StateChanged?.Invoke(State, null);
@@ -366,15 +367,16 @@ public sealed class StarshipSceneBridge : IDisposable
             return false;
         }
         // Sequences must strictly increase within a session. Duplicates or older values are
-        // rejected without being queued.
-        if (payload.Sequence <= LastSentSequence)
+        // rejected without being queued. The initial sync was built before any sync queued behind
+        // the reset, so it goes out first even when that queued one holds a higher sequence.
+        if (payload.Sequence <= LastSentSequence && !isInitial)
         {
             return false;
         }
 
         // Recorded even when the payload is only queued, so a later overwrite still has to exceed
         // it.
-        LastSentSequence = payload.Sequence;
+        LastSentSequence = Math.Max(LastSentSequence, payload.Sequence);
         var pending = new PendingSync(
             payload.Sequence, payload, Generation, SessionId, isInitial);
         if (_resetInFlight || _inFlight is not null)

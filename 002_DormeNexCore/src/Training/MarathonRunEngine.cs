@@ -393,8 +393,10 @@ public sealed class MarathonRunEngine
             return;
         }
 
-        // A correct turn is only queued. It executes within the last 1 m of the segment.
+        // A correct turn is only queued. It executes within the last 1 m of the segment, at once
+        // when pressed there, so the next step cannot carry the player past the segment's end.
         _queuedTurn = action;
+        ExecuteQueuedTurnIfReady();
     }
 
     private void ExecuteQueuedTurnIfReady()

@@ -479,6 +479,8 @@ public sealed class StarshipRunEngine
 
     private void EndRun(StarshipGameOverReason reason)
     {
+        // A run ended while paused for tracking loss stays over when tracking returns.
+        if (_phaseBeforeTrackingLoss is not null) _phaseBeforeTrackingLoss = StarshipRunPhase.GameOver;
         Phase = StarshipRunPhase.GameOver;
         GameOverReason = reason;
         ResetPendingInput();
