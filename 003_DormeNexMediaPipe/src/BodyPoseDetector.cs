@@ -57,6 +57,12 @@ public sealed class BodyPoseDetector : IBodyPoseDetector
         // read at a time.
         lock (_syncRoot)
         {
+            // Dispose may have released the graph between the check above and this lock.
+            if (_graph is null || _landmarkPoller is null || _presencePoller is null)
+            {
+                return null;
+            }
+
             using var imageFrame = new ImageFrame(
                 ImageFormat.Types.Format.Srgb,
                 width,

@@ -87,11 +87,13 @@ public class CameraService : IDisposable
         catch (UnauthorizedAccessException)
         {
             OnError?.Invoke("相机权限已被拒绝");
+            await StopCaptureAsync();
             return false;
         }
         catch (Exception ex)
         {
             OnError?.Invoke($"摄像头初始化失败：{ex.Message}");
+            await StopCaptureAsync();
             return false;
         }
 
@@ -102,6 +104,7 @@ public class CameraService : IDisposable
         if (frameSource is null)
         {
             OnError?.Invoke("未找到可用的视频帧源");
+            await StopCaptureAsync();
             return false;
         }
 
@@ -109,7 +112,14 @@ public class CameraService : IDisposable
 
         _frameReader = await _mediaCapture.CreateFrameReaderAsync(frameSource, MediaEncodingSubtypes.Bgra8);
         _frameReader.FrameArrived += OnFrameArrived;
-        await _frameReader.StartAsync();
+        // A camera that is busy or gone reports it here, and then no frame would ever arrive.
+        var status = await _frameReader.StartAsync();
+        if (status != MediaFrameReaderStartStatus.Success)
+        {
+            OnError?.Invoke($"摄像头启动失败：{status}");
+            await StopCaptureAsync();
+            return false;
+        }
         return true;
     }
 
@@ -162,9 +172,10 @@ public class CameraService : IDisposable
 
         var bitmap = videoFrame.SoftwareBitmap;
         // The reader is created for Bgra8, but the bitmap is converted if it arrives in another
-        // format so the byte layout below always holds.
-        if (bitmap.BitmapPixelFormat != BitmapPixelFormat.Bgra8)
-            bitmap = SoftwareBitmap.Convert(bitmap, BitmapPixelFormat.Bgra8);
+        // format so the byte layout below always holds; the converted copy is this frame's own.
+        using var converted = bitmap.BitmapPixelFormat != BitmapPixelFormat.Bgra8
+            ? SoftwareBitmap.Convert(bitmap, BitmapPixelFormat.Bgra8) : null;
+        bitmap = converted ?? bitmap;
 
         int width = bitmap.PixelWidth;
         int height = bitmap.PixelHeight;
