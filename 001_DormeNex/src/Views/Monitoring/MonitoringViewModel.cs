@@ -91,6 +91,9 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
                     nameof(ShowGuideCard),
                     nameof(ShowMetricsCard),
                     nameof(CanToggleMonitoring),
+                    nameof(IllustrationMessage),
+                    nameof(ShowIllustrationArrow),
+                    nameof(MonitoringIssueMessage),
                     nameof(ShowMonitoringIssue));
             }
         }
@@ -602,7 +605,6 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
     {
         _dispatcher.TryEnqueue(async () =>
         {
-            CameraErrorMessage = message;
             RuntimeMonitoringMessage = null;
 
             // Messages are matched by text, in English or Chinese, to tell a permission loss from
@@ -620,6 +622,8 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
             {
                 IsCameraAvailable = false;
             }
+            // Set after the selection is cleared, which clears the error text.
+            CameraErrorMessage = message;
 
             // A camera error ends an active session here with the same steps as
             // StopMonitoringAsync, except RuntimeMonitoringMessage, which was already cleared

@@ -19,7 +19,7 @@ public sealed partial class OnboardingPage : Page
     private async void OnGetStarted(object sender, RoutedEventArgs e)
     {
         // Persist that onboarding is complete.
-        var ctx = DormeNexDbContext.CreateDefault();
+        using var ctx = DormeNexDbContext.CreateDefault();
         // Readers must match this exact key and the string "true".
         ctx.UserPreferences.Add(new UserPreferenceEntity { Key = "onboarding_completed", Value = "true" });
         ctx.SaveChanges();

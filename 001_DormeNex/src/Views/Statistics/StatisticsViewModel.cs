@@ -13,6 +13,7 @@ public partial class StatisticsViewModel : ObservableObject
     private List<CervicalMonthlyStatistic> _monthlyStats = [];
     private int _selectedTabIndex;
     private bool _isLoading;
+    private readonly SemaphoreSlim _loadGate = new(1, 1);
 
     public StatisticsViewModel(CervicalStatisticsService service)
     {
@@ -121,16 +122,22 @@ public partial class StatisticsViewModel : ObservableObject
     [RelayCommand]
     public async Task LoadDataAsync()
     {
-        // IsLoading is set true first so the ring shows during the four sequential fetches; if one
-        // throws, it stays true.
-        IsLoading = true;
+        // Loads share one database context, so a load waits for the one running. IsLoading is set
+        // true first so the ring shows during the four sequential fetches; if one throws, it stays
+        // true.
+        await _loadGate.WaitAsync();
+        try
+        {
+            IsLoading = true;
 
-        Sessions = await _service.GetRecentSessionsAsync(200);
-        DailyStats = await _service.GetDailyStatsAsync(30);
-        WeeklyStats = await _service.GetWeeklyStatsAsync(12);
-        MonthlyStats = await _service.GetMonthlyStatsAsync(12);
+            Sessions = await _service.GetRecentSessionsAsync(200);
+            DailyStats = await _service.GetDailyStatsAsync(30);
+            WeeklyStats = await _service.GetWeeklyStatsAsync(12);
+            MonthlyStats = await _service.GetMonthlyStatsAsync(12);
 
-        IsLoading = false;
+            IsLoading = false;
+        }
+        finally { _loadGate.Release(); }
     }
 
     private void Notify(params string[] propertyNames)
@@ -143,7 +150,7 @@ public partial class StatisticsViewModel : ObservableObject
 
     private void OnSelectedTabIndexChanged(int value)
     {
-        // Fire-and-forget, so a tab change during a load can run two loads at once.
+        // Fire-and-forget; a tab change during a load waits for it to finish.
         _ = LoadDataAsync();
     }
 }

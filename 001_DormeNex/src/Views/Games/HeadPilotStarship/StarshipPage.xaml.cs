@@ -43,6 +43,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
     private bool _leaving;
     private bool _isPopulatingCameras;
     private bool _manualPause;
+    private bool _headLost;
     private bool _hasStarted;
     private bool _isCockpitView;
     private bool _runGateOpen;
@@ -288,7 +289,13 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
         }
         else
         {
-            _engine.HandleTrackingRestored();
+            // While the head is still lost the run stays paused for tracking loss until it returns.
+            if (_headLost)
+            {
+                TrackingLostPanel.Visibility = Visibility.Visible;
+                TrackingStatusText.Text = "未检测到头部，任务已暂停";
+            }
+            else _engine.HandleTrackingRestored();
             PauseIcon.Glyph = "\uE769";
             // The clock is restarted so time spent paused is not fed into the next tick.
             _clock.Restart();
@@ -418,6 +425,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
     {
         _ = DispatcherQueue.TryEnqueue(() =>
         {
+            _headLost = true;
             if (_isDisposed || !_hasStarted || !_runGateOpen) return;
             _engine.HandleTrackingLost();
             // During a manual pause the tracking-lost overlay stays hidden. The engine is still
@@ -431,6 +439,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
     {
         _ = DispatcherQueue.TryEnqueue(() =>
         {
+            _headLost = false;
             // A manual pause takes priority. Getting the head back does not resume a run the
             // player paused.
             if (_isDisposed || !_hasStarted || !_runGateOpen || _manualPause) return;
@@ -492,9 +501,11 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
             GameScene.Source = StarshipWebViewSecurityPolicy.PageUri;
             _watchdogTimer.Start();
         }
-        catch (Exception)
+        catch (Exception exception)
         {
+            CrashLog.Write("Starship.Scene", exception);
             SetupStatusText.Text = "三维场景初始化失败，请重新进入训练";
+            ShowSceneFailure(SetupStatusText.Text);
         }
     }
 

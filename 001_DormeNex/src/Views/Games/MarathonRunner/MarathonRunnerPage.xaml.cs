@@ -509,16 +509,29 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
             // confirmed standing pose.
             _clock.Restart();
         }
-        else TrackingLostPanel.Visibility = Visibility.Visible;
+        else
+        {
+            // Not yet calibrated: the run waits for calibration, no longer for the pause.
+            PauseIcon.Glyph = "\uE769";
+            DetectionStatusText.Text = "请自然站立，正在校准肩部基线";
+            TrackingLostPanel.Visibility = Visibility.Visible;
+        }
     }
 
     private async void OnRestart(object sender, RoutedEventArgs e)
     {
         if (!_hasStarted) return;
-        // A restart from game over also brings tracking back up if it was stopped.
-        bool trackingReady = _bodyTracking.IsRunning || await _bodyTracking.StartAsync();
-        if (_isDisposed || !trackingReady) return;
-        await StartRunAsync();
+        try
+        {
+            // A restart from game over also brings tracking back up if it was stopped.
+            bool trackingReady = _bodyTracking.IsRunning || await _bodyTracking.StartAsync();
+            if (_isDisposed || !trackingReady) return;
+            await StartRunAsync();
+        }
+        catch (Exception ex)
+        {
+            if (!_isDisposed) DetectionStatusText.Text = $"摄像头操控启动失败：{ex.Message}";
+        }
     }
 
     private async void OnChangeControl(object sender, RoutedEventArgs e)

@@ -144,6 +144,8 @@ public sealed partial class SkiPage : Page, DormeNex.Services.IAsyncNavigationCl
                 ? "场景已就绪，请启动摄像头" : "未发现摄像头，请连接设备并刷新";
             SetStatus("");
         }
+        // A refresh replaced this load's scene, and the newer load reports its own outcome.
+        catch (OperationCanceledException) { }
         catch (Exception ex) { ShowFailure(ex); }
     }
 
@@ -235,6 +237,9 @@ public sealed partial class SkiPage : Page, DormeNex.Services.IAsyncNavigationCl
         // earlier load cannot reach the new page.
         _bridge?.Close();
         _bridge = new(async script => await GameScene.ExecuteScriptAsync(script));
+        // A load still waiting for its ready message is cancelled, so its wait cannot time out
+        // later and fail the scene that replaced it.
+        _sceneReady?.TrySetCanceled();
         // Continuations run asynchronously, so TrySetResult inside OnMessage does not resume
         // InitializeSceneAsync inline within the message handler.
         _sceneReady = new(TaskCreationOptions.RunContinuationsAsynchronously);

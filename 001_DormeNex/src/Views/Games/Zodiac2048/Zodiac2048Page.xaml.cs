@@ -55,7 +55,7 @@ public sealed partial class Zodiac2048Page : Page, IAsyncNavigationCleanup
         // The header text gets whatever width remains after padding, the two side columns and
         // their 16 px spacings on each side; kept at least 1 so a narrow window never gives a
         // negative MaxWidth.
-        HeaderViewbox.MaxWidth = Math.Max(1, ActualWidth - 2 * m.Gap - HeaderPanel.Padding.Left - 32 - 2 * ctl);
+        HeaderViewbox.MaxWidth = Math.Max(1, ActualWidth - 2 * m.Gap - 2 * HeaderPanel.Padding.Left - 32 - 2 * ctl);
         GuideColumn.Width = new GridLength(Math.Clamp(m.Body * 10, 200, 320));
         PreviewColumn.Width = new GridLength(m.PreviewWidth);
         GamePreviewPanel.Height = m.PreviewWidth * 3.0 / 4.0;
