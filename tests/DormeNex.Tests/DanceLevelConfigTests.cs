@@ -26,7 +26,7 @@ public class DanceLevelConfigTests
     [InlineData("WorkoutLevelConfig.json")]
     public void ShippedConfigsRead(string file)
     {
-        var path = Path.Combine(SourceDirectory(), "..", "..", "001_DormeNex", "Resources", "Imported", "PreRecordedData", file);
+        var path = Path.Combine(SourceDirectory(), "..", "..", "DormeNex", "Resources", "Imported", "PreRecordedData", file);
 
         Assert.NotNull(JsonSerializer.Deserialize<DanceLevelConfig>(File.ReadAllText(path))?.Levels);
     }
