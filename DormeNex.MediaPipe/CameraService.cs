@@ -186,15 +186,15 @@ public class CameraService : IDisposable
 
         // The output drops alpha and holds three bytes per pixel in R, G, B order; at 640x480 that
         // is 921,600 bytes.
-        var rgba = new byte[width * height * 3];
+        var rgb = new byte[width * height * 3];
         for (int i = 0, j = 0; i < buffer.Length; i += 4, j += 3)
         {
-            rgba[j] = buffer[i + 2];     // R (BGRA index 2)
-            rgba[j + 1] = buffer[i + 1]; // G (BGRA index 1)
-            rgba[j + 2] = buffer[i];     // B (BGRA index 0)
+            rgb[j] = buffer[i + 2];     // R (BGRA index 2)
+            rgb[j + 1] = buffer[i + 1]; // G (BGRA index 1)
+            rgb[j + 2] = buffer[i];     // B (BGRA index 0)
         }
 
-        OnFrameReceived?.Invoke(rgba, width, height);
+        OnFrameReceived?.Invoke(rgb, width, height);
     }
 
     private bool ShouldDeliverFrame()
