@@ -143,7 +143,7 @@ public static class StarshipRenderSnapshotBuilder
             }
             : new List<StarshipHazardState>();
         return new StarshipSyncPayload(
-            1,
+            StarshipProtocolVersion.Value,
             source.SessionId,
             source.Sequence,
             source.RendererPhase,

@@ -118,7 +118,7 @@ public sealed class StarshipSceneBridge : IDisposable
         Arm(StarshipWatchdogKind.ResetAndInitialSync, ResetAndInitialSyncTimeoutMs);
 
         var resetMetadata = new StarshipResetMetadata(
-            1, sessionId, sceneSeed);
+            StarshipProtocolVersion.Value, sessionId, sceneSeed);
         string resetScript =
             $"window.starshipScene.reset({StarshipPayloadJson.Serialize(resetMetadata)});";
 
@@ -518,7 +518,7 @@ public sealed class StarshipSceneBridge : IDisposable
         if (State != StarshipBridgeState.Loading) return;
         // Only protocol 1 with a WebGL renderer and resources ready is accepted. Anything else
         // fails the bridge instead of leaving it in Loading.
-        if (!TryGetInt(root, "protocolVersion", out int version) || version != 1
+        if (!TryGetInt(root, "protocolVersion", out int version) || version != StarshipProtocolVersion.Value
             || GetString(root, "renderer") != "webgl"
             || GetString(root, "resourceStatus") != "ready")
         {
@@ -584,7 +584,7 @@ public sealed class StarshipSceneBridge : IDisposable
 
         LastAcknowledgedSequence = sequence;
         RenderedSequenceAcknowledged?.Invoke(new StarshipRenderedSequenceMessage(
-            1, sessionId, sequence, syncReceivedAt,
+            StarshipProtocolVersion.Value, sessionId, sequence, syncReceivedAt,
             renderSubmittedAt, frameCount));
     }
 
@@ -662,7 +662,7 @@ public sealed class StarshipSceneBridge : IDisposable
             JsonElement root = document.RootElement;
             if (root.ValueKind != JsonValueKind.Object) return null;
             if (!TryGetInt(root, "protocolVersion", out int version)
-                || version != 1)
+                || version != StarshipProtocolVersion.Value)
             {
                 return null;
             }
