@@ -135,7 +135,7 @@ public static class StarshipRenderSnapshotBuilder
                     hazardX,
                     hazardY,
                     StarshipCollisionGeometry.HazardZ(hazardProgress),
-                    1.2f,
+                    StarshipCollisionGeometry.HazardRadius,
                     HazardDangerLevel(
                         StarshipCollisionGeometry.IsOnCollisionCourse(shipX, shipY, hazardX, hazardY),
                         hazardProgress),
