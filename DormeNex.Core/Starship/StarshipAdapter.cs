@@ -69,7 +69,7 @@ public static class StarshipRenderSnapshotBuilder
     /// A supply 18 or more units away stays at progress 0, 9 units gives 0.5, and zero or negative
     /// distance gives 1.
     /// </summary>
-    public static double SupplyProgress(double supplyDistance) => Math.Clamp(1 - supplyDistance / 18, 0, 1);
+    public static double SupplyProgress(double supplyDistance) => Math.Clamp(1 - supplyDistance / StarshipRunEngine.SupplySpawnDistance, 0, 1);
 
     /// <summary>
     /// SupplyStartZ plus 72.5 lands on SupplyEndZ (-72 + 72.5 = 0.5), so a supply at progress 0.5

@@ -18,7 +18,7 @@ public sealed class StarshipWorldState{
  /// A repeat of the current Id keeps the existing position. A new supply is placed 18 units ahead,
  /// one 4-unit step from the target.
  /// </summary>
- public void PresentSupply(StarshipSupplyTarget? target){if(target is null){Supply=null;return;} if(Supply?.Id==target.Id)return; double x=Math.Clamp(TargetX+(target.Direction==HeadDirection.Left?-4:target.Direction==HeadDirection.Right?4:0),-25,25);double y=Math.Clamp(TargetY+(target.Direction==HeadDirection.Up?4:target.Direction==HeadDirection.Down?-4:0),-25,25);Supply=new StarshipWorldSupply(target.Id,target.Kind,new StarshipWorldPoint(x,y,Player.Z-18));}
+ public void PresentSupply(StarshipSupplyTarget? target){if(target is null){Supply=null;return;} if(Supply?.Id==target.Id)return; double x=Math.Clamp(TargetX+(target.Direction==HeadDirection.Left?-4:target.Direction==HeadDirection.Right?4:0),-25,25);double y=Math.Clamp(TargetY+(target.Direction==HeadDirection.Up?4:target.Direction==HeadDirection.Down?-4:0),-25,25);Supply=new StarshipWorldSupply(target.Id,target.Kind,new StarshipWorldPoint(x,y,Player.Z-StarshipRunEngine.SupplySpawnDistance));}
  public IReadOnlyList<StarshipWorldEvent> Tick(double delta){
   // Ignores NaN, infinite or non-positive steps without moving. The cap keeps the steering factor
   // 5*delta at 0.25 or less, so the ship never overshoots its target.
