@@ -23,7 +23,7 @@ public sealed class StarshipWorldState{
   // Ignores NaN, infinite or non-positive steps without moving. The cap keeps the steering factor
   // 5*delta at 0.25 or less, so the ship never overshoots its target.
   if(!double.IsFinite(delta)||delta<=0)return Array.Empty<StarshipWorldEvent>();delta=Math.Min(delta,.05);
-  Player=new StarshipWorldPoint(Player.X+(TargetX-Player.X)*5*delta,Player.Y+(TargetY-Player.Y)*5*delta,Player.Z-5*delta);
+  Player=new StarshipWorldPoint(Player.X+(TargetX-Player.X)*5*delta,Player.Y+(TargetY-Player.Y)*5*delta,Player.Z-StarshipRunEngine.PlayerSpeed*delta);
   // Rebases every Z by the same amount so coordinates stay small and keep double precision.
   // Relative distances don't change, so collisions and RenderZ are unaffected.
   if(Player.Z<-100000){
@@ -47,7 +47,7 @@ public sealed class StarshipWorldState{
   var supply=Supply;
   // Warning rises from 0 at 20 units ahead to 1 at the ship, within the hit radius plus 0.75.
   var hazards=_hazards.Select(h=>{var distance=Player.Z-h.Position.Z;var lateral=(Player.X-h.Position.X);var vertical=(Player.Y-h.Position.Y);bool inWindow=distance>=0&&distance<=20&&lateral*lateral+vertical*vertical<=Math.Pow(1+h.Scale*2+.75,2);return new StarshipHazardState(h.Id.ToString(),h.Position.X,h.Position.Y,RenderZ(h.Position.Z),h.Scale*2,inWindow?Math.Clamp(1-distance/20,0,1):0,true);}).ToArray();
-  return new StarshipSyncPayload(StarshipProtocolVersion.Value,sessionId,sequence,phase,camera,5,new StarshipShipState(Player.X,Player.Y,0,TargetX,TargetY,Math.Abs(TargetX-Player.X)>.001||Math.Abs(TargetY-Player.Y)>.001),supply is null?new StarshipSupplyState("none",StarshipSupplyKindName.Fuel,0,0,0,false):new StarshipSupplyState(supply.Id.ToString(),StarshipRenderSnapshotBuilder.MapKind(supply.Kind),supply.Position.X,supply.Position.Y,RenderZ(supply.Position.Z),true),hazards,events);
+  return new StarshipSyncPayload(StarshipProtocolVersion.Value,sessionId,sequence,phase,camera,StarshipRunEngine.PlayerSpeed,new StarshipShipState(Player.X,Player.Y,0,TargetX,TargetY,Math.Abs(TargetX-Player.X)>.001||Math.Abs(TargetY-Player.Y)>.001),supply is null?new StarshipSupplyState("none",StarshipSupplyKindName.Fuel,0,0,0,false):new StarshipSupplyState(supply.Id.ToString(),StarshipRenderSnapshotBuilder.MapKind(supply.Kind),supply.Position.X,supply.Position.Y,RenderZ(supply.Position.Z),true),hazards,events);
  }
  void SpawnHazards(){Span<byte> bytes=stackalloc byte[16];while(_hazards.Count<30){double scale=Range(.5,1.5),x=Range(TargetX-20,TargetX+20),y=Range(-20,20),z=Player.Z-Range(45,110);for(var i=0;i<16;i++)bytes[i]=(byte)(Next()>>(i%8*8));_hazards.Add(new(new Guid(bytes,true),new(x,y,z),scale));}}
  /// <summary>
