@@ -25,7 +25,7 @@ public static class MarathonRunCameraRig
         var height = Math.Max(0, playerHeight);
         // Lift ramps linearly and saturates at height 3.25. At height 1.625 it is 0.5, which
         // pushes distance to 12.4 + 0.5 × 1.35 = 13.075.
-        var jumpLift = Math.Min(1, height / 3.25);
+        var jumpLift = Math.Min(1, height / MarathonRunTuning.JumpHeight);
         var distance = CameraDistance + jumpLift * JumpCameraDistanceBoost;
         var cameraHeight = CameraHeight + height * 0.95 + jumpLift * JumpCameraLift;
         var lookAheadDistance = LookAheadDistance + jumpLift * 0.30;

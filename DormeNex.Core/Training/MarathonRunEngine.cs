@@ -61,7 +61,7 @@ public sealed class MarathonRunEngine
         _routeDistance = 0;
         // The Shenzhen course starts standing still and takes its speed from SetRunningSpeed;
         // other courses run at a fixed 6 units per second.
-        _speed = _course == MarathonCourse.Shenzhen ? 0 : 6;
+        _speed = _course == MarathonCourse.Shenzhen ? 0 : MarathonRunTuning.InitialSpeed;
         _requestedSpeed = 0;
         _poseCarrySpeed = 0;
         _lane = 0;
@@ -78,7 +78,7 @@ public sealed class MarathonRunEngine
         _gameOverReason = null;
         // Eighteen segments are prebuilt so the snapshot and turn checks always have track ahead
         // of the player.
-        GenerateSegments(18);
+        GenerateSegments(MarathonRunTuning.GeneratedAheadSegmentCount);
         RebuildSnapshot();
     }
 
@@ -115,7 +115,7 @@ public sealed class MarathonRunEngine
                     }
                     _player = _player with { IsCrouching = true };
                     // A tapped crouch lasts 0.75 s, counted down in UpdatePoseTimers.
-                    _crouchTimeRemaining = 0.75;
+                    _crouchTimeRemaining = MarathonRunTuning.TimedCrouchDuration;
                 }
                 break;
             case MarathonRunnerAction.TurnLeft:
@@ -199,7 +199,7 @@ public sealed class MarathonRunEngine
                     // cannot skip a turn window or an obstacle's collision range. For example, a
                     // 0.12 s delta runs as 0.05 + 0.05 + 0.02; the loop stops early if a step ends
                     // the run.
-                    var step = Math.Min(0.05, remaining);
+                    var step = Math.Min(MarathonRunTuning.MaxSimulationStep, remaining);
                     TickRunningStep(step);
                     remaining -= step;
                 }
@@ -292,7 +292,7 @@ public sealed class MarathonRunEngine
             var next = elapsed + deltaSeconds;
             // A jump lasts 1.12 s along a parabola peaking at progress 0.5. The peak height is 13
             // × 0.5 × 0.5 = 3.25, which clears the 0.9-high hurdle.
-            if (next >= 1.12)
+            if (next >= MarathonRunTuning.JumpDuration)
             {
                 _jumpElapsed = null;
                 _player = _player with { IsJumping = false, Position = _player.Position with { Y = 0 } };
@@ -300,7 +300,7 @@ public sealed class MarathonRunEngine
             else
             {
                 _jumpElapsed = next;
-                var progress = next / 1.12;
+                var progress = next / MarathonRunTuning.JumpDuration;
                 _player = _player with
                 {
                     Position = _player.Position with
@@ -339,7 +339,7 @@ public sealed class MarathonRunEngine
             Position = _player.Position + ForwardVector(_player.DirectionRadians) * (_speed * 0.35 * deltaSeconds)
         };
         KeepPlayerAboveGround();
-        if (_fallingElapsed >= 0.85)
+        if (_fallingElapsed >= MarathonRunTuning.OffTrackFallDuration)
         {
             _phase = MarathonRunPhase.GameOver;
             _player = _player with { IsFalling = false };
@@ -382,7 +382,7 @@ public sealed class MarathonRunEngine
         var remaining = segment.DistanceStart + segment.Length - _routeDistance;
         // Input more than 7 m before the segment end is ignored rather than failed. This matches
         // the 7 m window of the snapshot's turn cue.
-        if (remaining is < 0 or > 7)
+        if (remaining is < 0 or > MarathonRunTuning.TurnToleranceDistance)
         {
             return;
         }
@@ -405,7 +405,7 @@ public sealed class MarathonRunEngine
         {
             return;
         }
-        if (CurrentSegmentByRouteDistance() is not { } segment || ExpectedTurnAction(segment) != queued || segment.DistanceStart + segment.Length - _routeDistance > 1)
+        if (CurrentSegmentByRouteDistance() is not { } segment || ExpectedTurnAction(segment) != queued || segment.DistanceStart + segment.Length - _routeDistance > MarathonRunTuning.TurnExecuteThreshold)
         {
             return;
         }
@@ -418,7 +418,7 @@ public sealed class MarathonRunEngine
         _queuedTurn = null;
         // The cooldown stops a second turn input from immediately failing on the following
         // segment.
-        _turnCooldownRemaining = 0.75;
+        _turnCooldownRemaining = MarathonRunTuning.TurnCooldownDuration;
         GenerateSegments(RequiredGeneratedSegmentCount());
     }
 
@@ -541,8 +541,8 @@ public sealed class MarathonRunEngine
             type,
             _nextSegmentStart,
             NormalizeHeading(_nextSegmentHeading),
-            20,
-            8.4,
+            MarathonRunTuning.SegmentLength,
+            MarathonRunTuning.TrackWidth,
             _nextSegmentDistance);
         _segments.Add(segment);
         AppendObstacleIfNeeded(segment);
@@ -551,7 +551,7 @@ public sealed class MarathonRunEngine
         // is continuous; route distance advances 20 per segment.
         _nextSegmentStart = SegmentEndPosition(segment);
         _nextSegmentHeading = NormalizeHeading(NextHeading(segment));
-        _nextSegmentDistance += 20;
+        _nextSegmentDistance += MarathonRunTuning.SegmentLength;
     }
 
     private MarathonSegmentType SegmentType(int id)
@@ -598,7 +598,7 @@ public sealed class MarathonRunEngine
     }
 
     private int RequiredGeneratedSegmentCount()
-        => (CurrentSegmentByRouteDistance()?.Id ?? 0) + 18;
+        => (CurrentSegmentByRouteDistance()?.Id ?? 0) + MarathonRunTuning.GeneratedAheadSegmentCount;
 
     private void RebuildSnapshot()
     {
@@ -606,8 +606,8 @@ public sealed class MarathonRunEngine
         var current = CurrentSegmentByRouteDistance();
         var currentId = current?.Id;
         // The view covers 2 segments behind through 12 ahead of the current one.
-        var startId = Math.Max(0, (currentId ?? 0) - 2);
-        var endId = (currentId ?? 0) + 12;
+        var startId = Math.Max(0, (currentId ?? 0) - MarathonRunTuning.KeptBehindSegmentCount);
+        var endId = (currentId ?? 0) + MarathonRunTuning.VisibleSegmentCount;
         var visibleSegments = _segments
             .Where(segment => segment.Id >= startId && segment.Id <= endId)
             .ToArray();
@@ -620,7 +620,7 @@ public sealed class MarathonRunEngine
         if (current != null && current.Type.IsTurn() && _phase == MarathonRunPhase.Running)
         {
             var remaining = current.DistanceStart + current.Length - _routeDistance;
-            turnCueActive = remaining >= 0 && remaining <= 7;
+            turnCueActive = remaining >= 0 && remaining <= MarathonRunTuning.TurnToleranceDistance;
         }
 
         Snapshot = new MarathonRunSnapshot(
@@ -688,7 +688,7 @@ public sealed class MarathonRunEngine
         return _routeDistance;
     }
 
-    private bool IsObstacleBehindCamera(MarathonObstacle obstacle) => _routeDistance - RouteDistance(obstacle) > 18;
+    private bool IsObstacleBehindCamera(MarathonObstacle obstacle) => _routeDistance - RouteDistance(obstacle) > MarathonRunTuning.ObstacleRenderBehindDistance;
 
     private bool PlayerOverlapsXZ(MarathonObstacle obstacle)
     {
@@ -736,5 +736,5 @@ public sealed class MarathonRunEngine
     private static MarathonPlayerState EmptyPlayer() => new(new MarathonVector3(0, 0, 0), 0, false, false, false);
 
     private static MarathonRunSnapshot EmptySnapshot()
-        => new(MarathonRunPhase.Running, EmptyPlayer(), [], [], 0, 0, 6, 0, null, null, false, null, MarathonCourse.Classic, 0, false);
+        => new(MarathonRunPhase.Running, EmptyPlayer(), [], [], 0, 0, MarathonRunTuning.InitialSpeed, 0, null, null, false, null, MarathonCourse.Classic, 0, false);
 }
