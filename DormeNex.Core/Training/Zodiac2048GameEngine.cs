@@ -14,7 +14,7 @@ public sealed record Zodiac2048MoveTransition(
 
 public class Zodiac2048GameEngine
 {
-    public int[,] Board { get; private set; } = new int[4, 4];
+    public int[,] Board { get; private set; } = new int[BoardSize, BoardSize];
     public int Score { get; private set; }
     public bool IsGameOver { get; private set; }
     public bool HasWon { get; private set; }
@@ -30,7 +30,7 @@ public class Zodiac2048GameEngine
 
     public void NewGame()
     {
-        Board = new int[4, 4];
+        Board = new int[BoardSize, BoardSize];
         Score = 0;
         IsGameOver = false;
         HasWon = false;
@@ -57,7 +57,7 @@ public class Zodiac2048GameEngine
         LastTransition = null;
         if (direction == HeadDirection.None || IsGameOver || HasWon) return false;
 
-        var newBoard = new int[4, 4];
+        var newBoard = new int[BoardSize, BoardSize];
         var motions = new List<Zodiac2048TileMotion>();
         var mergedCells = new List<Zodiac2048Cell>();
         var scoreGain = 0;
@@ -143,8 +143,8 @@ public class Zodiac2048GameEngine
     private Zodiac2048SpawnedTile? SpawnTile()
     {
         var emptyCells = new List<(int Row, int Column)>();
-        for (var row = 0; row < 4; row++)
-            for (var column = 0; column < 4; column++)
+        for (var row = 0; row < BoardSize; row++)
+            for (var column = 0; column < BoardSize; column++)
                 if (Board[row, column] == 0) emptyCells.Add((row, column));
 
         if (emptyCells.Count == 0) return null;
@@ -159,8 +159,8 @@ public class Zodiac2048GameEngine
     private void CheckGameState()
     {
         // The win check runs first, and HasWon blocks all later moves.
-        for (var row = 0; row < 4; row++)
-            for (var column = 0; column < 4; column++)
+        for (var row = 0; row < BoardSize; row++)
+            for (var column = 0; column < BoardSize; column++)
                 if (Board[row, column] >= 2048)
                 {
                     HasWon = true;
@@ -169,8 +169,8 @@ public class Zodiac2048GameEngine
 
         // Checking only the right and lower neighbours still covers every adjacent pair. An empty
         // cell or an equal pair means some move is still possible.
-        for (var row = 0; row < 4; row++)
-            for (var column = 0; column < 4; column++)
+        for (var row = 0; row < BoardSize; row++)
+            for (var column = 0; column < BoardSize; column++)
             {
                 if (Board[row, column] == 0) return;
                 if (column < 3 && Board[row, column] == Board[row, column + 1]) return;
