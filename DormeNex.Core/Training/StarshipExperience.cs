@@ -497,7 +497,7 @@ public sealed class StarshipRunEngine
         {
             StarshipSupplyKind.Fuel => index < 4 ? 26 : 22,
             StarshipSupplyKind.LifeSupport => 18,
-            _ => SupplyBatchSize,
+            _ => 14,
         };
     }
 
