@@ -28,7 +28,7 @@ public sealed class MarathonBodyPoseActionClassifier
 
     public MarathonBodyPoseActionClassifier(MarathonBodyPoseActionTuning? tuning = null)
     {
-        var defaults = tuning ?? new MarathonBodyPoseActionTuning(
+        var requested = tuning ?? new MarathonBodyPoseActionTuning(
             CalibrationFrames: 30,
             JumpThresholdMultiplier: 0.40,
             SquatThresholdMultiplier: 0.50,
@@ -38,22 +38,22 @@ public sealed class MarathonBodyPoseActionClassifier
             SquatConfirmSeconds: 0.12,
             DirectionEnterAngleDegrees: 15,
             DirectionReleaseAngleDegrees: 6,
-            0.05,
-            3,
-            3,
-            0.45,
-            0.5);
+            BaseYAlpha: 0.05,
+            DirectionStabilityFrames: 3,
+            StandingStableFrames: 3,
+            JumpCooldownSeconds: 0.45,
+            MinimumConfidence: 0.5);
         // Counts are floored at 1 and time windows at 0, so caller tuning cannot give a zero frame
         // requirement or a negative window.
-        _tuning = defaults with
+        _tuning = requested with
         {
-            CalibrationFrames = Math.Max(1, defaults.CalibrationFrames),
-            JumpPrepWindowSeconds = Math.Max(0, defaults.JumpPrepWindowSeconds),
-            SquatConfirmSeconds = Math.Max(0, defaults.SquatConfirmSeconds),
-            DirectionEnterAngleDegrees = Math.Max(0, defaults.DirectionEnterAngleDegrees),
-            DirectionReleaseAngleDegrees = Math.Max(0, Math.Min(defaults.DirectionReleaseAngleDegrees, defaults.DirectionEnterAngleDegrees)),
-            DirectionStabilityFrames = Math.Max(1, defaults.DirectionStabilityFrames),
-            StandingStableFrames = Math.Max(1, defaults.StandingStableFrames)
+            CalibrationFrames = Math.Max(1, requested.CalibrationFrames),
+            JumpPrepWindowSeconds = Math.Max(0, requested.JumpPrepWindowSeconds),
+            SquatConfirmSeconds = Math.Max(0, requested.SquatConfirmSeconds),
+            DirectionEnterAngleDegrees = Math.Max(0, requested.DirectionEnterAngleDegrees),
+            DirectionReleaseAngleDegrees = Math.Max(0, Math.Min(requested.DirectionReleaseAngleDegrees, requested.DirectionEnterAngleDegrees)),
+            DirectionStabilityFrames = Math.Max(1, requested.DirectionStabilityFrames),
+            StandingStableFrames = Math.Max(1, requested.StandingStableFrames)
         };
     }
 
@@ -328,7 +328,7 @@ public sealed class MarathonBodyPoseActionClassifier
 /// <summary>엉덩이 높이 변화로 점프를 인식하는 상태머신.</summary>
 public sealed class MarathonHipJumpRecognizer
 {
-    private Sample? _previous;
+    private Sample? _latest;
     private Sample? _ground;
     private double? _candidateSince;
     private double? _airborneSince;
@@ -340,7 +340,7 @@ public sealed class MarathonHipJumpRecognizer
 
     public void Reset()
     {
-        _previous = _ground = null;
+        _latest = _ground = null;
         _candidateSince = _airborneSince = _landingSince = _lastReliableTime = null;
         _candidateFrames = 0;
         _history.Clear();
@@ -355,20 +355,20 @@ public sealed class MarathonHipJumpRecognizer
     /// </summary>
     public Result Update(BodyPoseResult? pose, double timestamp)
     {
-        var ls = CameraPosePoints.Get(pose, "leftShoulder");
-        var rs = CameraPosePoints.Get(pose, "rightShoulder");
-        var lh = CameraPosePoints.Get(pose, "leftHip");
-        var rh = CameraPosePoints.Get(pose, "rightHip");
-        if (ls is null || rs is null || lh is null || rh is null)
+        var leftShoulder = CameraPosePoints.Get(pose, "leftShoulder");
+        var rightShoulder = CameraPosePoints.Get(pose, "rightShoulder");
+        var leftHip = CameraPosePoints.Get(pose, "leftHip");
+        var rightHip = CameraPosePoints.Get(pose, "rightHip");
+        if (leftShoulder is null || rightShoulder is null || leftHip is null || rightHip is null)
         {
             if (_lastReliableTime is { } last && timestamp - last > 0.5) Reset();
             return new(_ground is not null, false, _airborneSince is not null);
         }
 
         _lastReliableTime = timestamp;
-        var hip = (lh.Y + rh.Y) / 2.0;
-        var scale = Math.Max(0.05, CameraPosePoints.Length((lh.X + rh.X - ls.X - rs.X) / 2.0, hip - (ls.Y + rs.Y) / 2.0));
-        _previous = new Sample(timestamp, scale, hip);
+        var hip = (leftHip.Y + rightHip.Y) / 2.0;
+        var scale = Math.Max(0.05, CameraPosePoints.Length((leftHip.X + rightHip.X - leftShoulder.X - rightShoulder.X) / 2.0, hip - (leftShoulder.Y + rightShoulder.Y) / 2.0));
+        _latest = new Sample(timestamp, scale, hip);
         var rise = _ground is { } ground ? (ground.Hip - hip) / ground.Scale : 0;
         var triggered = false;
 
@@ -398,7 +398,7 @@ public sealed class MarathonHipJumpRecognizer
         {
             _candidateSince = null;
             _candidateFrames = 0;
-            _history.Add(_previous);
+            _history.Add(_latest);
             _history.RemoveAll(s => timestamp - s.Time > 0.4);
             // A steady level more than 0.15 of the torso below the ground is a held squat, not standing.
             var level = _history.Average(s => s.Hip);
