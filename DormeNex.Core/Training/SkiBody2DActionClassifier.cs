@@ -9,7 +9,7 @@ public sealed class SkiBody2DActionClassifier
     private readonly Dictionary<string, Observation> _weak = new();
     private readonly Dictionary<string, ArmMemory> _arms = new();
     private (BodyLandmark Left, BodyLandmark Right)? _hipPair;
-    private (BodyLandmark Point, double Time, Dictionary<string, BodyLandmark> Offsets)? _lastHip;
+    private (BodyLandmark Point, double Time, Dictionary<string, BodyLandmark> Shoulders)? _lastHip;
     private double? _lastTime, _lastReliable, _crouchSince, _candidateSince, _lastJump;
     private double _torso = .25;
     private bool _crouched, _rightIsScreenRight = true;
@@ -48,18 +48,18 @@ public sealed class SkiBody2DActionClassifier
         var center = HipCenter(seen, timestamp);
         if (StandingHipY is null)
         {
-            if (!points.TryGetValue("leftShoulder", out var ls) || !points.TryGetValue("rightShoulder", out var rs) || !points.TryGetValue("leftHip", out var lh) || !points.TryGetValue("rightHip", out var rh)) return Unavailable(timestamp);
+            if (!points.TryGetValue("leftShoulder", out var leftShoulder) || !points.TryGetValue("rightShoulder", out var rightShoulder) || !points.TryGetValue("leftHip", out var leftHip) || !points.TryGetValue("rightHip", out var rightHip)) return Unavailable(timestamp);
             _lastReliable = timestamp;
             _jump.Update(pose, timestamp);
-            var midHip = (lh.Y + rh.Y) / 2; var torso = midHip - (ls.Y + rs.Y) / 2;
-            if (torso <= .08 || Math.Abs(ls.X - rs.X) <= .06) return new(MarathonBodyAction.Calibrating, 0, false, false);
+            var midHip = (leftHip.Y + rightHip.Y) / 2; var torso = midHip - (leftShoulder.Y + rightShoulder.Y) / 2;
+            if (torso <= .08 || Math.Abs(leftShoulder.X - rightShoulder.X) <= .06) return new(MarathonBodyAction.Calibrating, 0, false, false);
             _hips.Add(midHip); _torsos.Add(torso);
             if (_hips.Count >= 20)
             {
                 // Calibration passes only if the 20 hip samples span less than 15% of the current
                 // torso. For example, with a torso of 0.3, the spread must be under 0.045.
                 // Otherwise the whole batch is thrown away and collection restarts.
-                if (_hips.Max() - _hips.Min() < torso * .15) { StandingHipY = _hips.Average(); _torso = _torsos.Average(); _rightIsScreenRight = rh.X > lh.X; }
+                if (_hips.Max() - _hips.Min() < torso * .15) { StandingHipY = _hips.Average(); _torso = _torsos.Average(); _rightIsScreenRight = rightHip.X > leftHip.X; }
                 else { _hips.Clear(); _torsos.Clear(); }
             }
             return new(MarathonBodyAction.Calibrating, 0, false, false);
@@ -72,7 +72,7 @@ public sealed class SkiBody2DActionClassifier
         var arms = CompleteArms(seen, timestamp);
         bool Across(string name, bool toLeft, double margin) => arms.TryGetValue(name, out var j) && (toLeft ? j.X < center.Value.Point.X - margin : j.X > center.Value.Point.X + margin);
         var jump = _jump.Update(new[] { "leftShoulder", "rightShoulder", "leftHip", "rightHip" }.All(points.ContainsKey) ? pose : null, timestamp);
-        var shoulder = points.TryGetValue("leftShoulder", out var ls2) && points.TryGetValue("rightShoulder", out var rs2) ? (ls2.Y + rs2.Y) / 2 : double.NegativeInfinity;
+        var shoulder = points.TryGetValue("leftShoulder", out var left) && points.TryGetValue("rightShoulder", out var right) ? (left.Y + right.Y) / 2 : double.NegativeInfinity;
         var nose = points.TryGetValue("nose", out var n) ? n.Y : double.NegativeInfinity;
         // Crouch is measured from the lower of shoulder and nose, in image Y which grows downward.
         // The threshold is 0.15 torso above the standing hip to enter the crouch and 0.28 torso to
@@ -85,12 +85,12 @@ public sealed class SkiBody2DActionClassifier
         // Which body side steers depends on where the right hip sat on screen at calibration. With
         // the default mapping, the right arm crossing to screen-left steers left and the left arm
         // crossing to screen-right steers right, whether or not the camera mirrors.
-        var anchorSide = _rightIsScreenRight ? "right" : "left"; var actionSide = _rightIsScreenRight ? "left" : "right";
+        var leftSteeringSide = _rightIsScreenRight ? "right" : "left"; var rightSteeringSide = _rightIsScreenRight ? "left" : "right";
         // Both the elbow and the wrist must cross the hip center. The margin is 0.1 torso to start
         // steering but only 0.025 torso to keep the current direction, which gives hysteresis
         // against jitter.
-        var leftAction = Across(anchorSide + "Elbow", true, _torso * (_direction == -1 ? .025 : .1)) && Across(anchorSide + "Wrist", true, _torso * (_direction == -1 ? .025 : .1));
-        var rightAction = Across(actionSide + "Elbow", false, _torso * (_direction == 1 ? .025 : .1)) && Across(actionSide + "Wrist", false, _torso * (_direction == 1 ? .025 : .1));
+        var leftAction = Across(leftSteeringSide + "Elbow", true, _torso * (_direction == -1 ? .025 : .1)) && Across(leftSteeringSide + "Wrist", true, _torso * (_direction == -1 ? .025 : .1));
+        var rightAction = Across(rightSteeringSide + "Elbow", false, _torso * (_direction == 1 ? .025 : .1)) && Across(rightSteeringSide + "Wrist", false, _torso * (_direction == 1 ? .025 : .1));
         var desired = leftAction == rightAction ? 0 : leftAction ? -1 : 1;
         if (desired == 0) { _direction = _candidate = 0; _candidateSince = null; }
         else if (desired != _direction) { if (desired != _candidate || _candidateSince is null) { _candidate = desired; _candidateSince = timestamp; } if (timestamp - _candidateSince >= .1) { _direction = desired; _candidateSince = null; } }
@@ -130,13 +130,13 @@ public sealed class SkiBody2DActionClassifier
     {
         // Shoulder positions are stored with each hip center so a later frame missing both hips
         // can shift the old center by the average shoulder movement.
-        if (points.TryGetValue("leftHip", out var l) && points.TryGetValue("rightHip", out var r)) { _hipPair = (l, r); var center = new BodyLandmark("center", (l.X + r.X) / 2, (l.Y + r.Y) / 2, 1f); _lastHip = (center, timestamp, points.Where(p => p.Key is "leftShoulder" or "rightShoulder").ToDictionary(p => p.Key, p => p.Value)); return (center, false); }
+        if (points.TryGetValue("leftHip", out var leftHip) && points.TryGetValue("rightHip", out var rightHip)) { _hipPair = (leftHip, rightHip); var center = new BodyLandmark("center", (leftHip.X + rightHip.X) / 2, (leftHip.Y + rightHip.Y) / 2, 1f); _lastHip = (center, timestamp, points.Where(p => p.Key is "leftShoulder" or "rightShoulder").ToDictionary(p => p.Key, p => p.Value)); return (center, false); }
         // With only one hip visible, the center is placed using the last known offset between that
         // hip and the center of the pair.
         if (_hipPair is { } pair && (points.ContainsKey("leftHip") || points.ContainsKey("rightHip"))) { var anchor = points.GetValueOrDefault("leftHip") ?? points["rightHip"]; var seen = points.ContainsKey("leftHip") ? pair.Left : pair.Right; var center = anchor with { X = anchor.X + (pair.Left.X + pair.Right.X) / 2 - seen.X, Y = anchor.Y + (pair.Left.Y + pair.Right.Y) / 2 - seen.Y }; _lastHip = (center, timestamp, points.Where(p => p.Key is "leftShoulder" or "rightShoulder").ToDictionary(p => p.Key, p => p.Value)); return (center, false); }
         // A hip estimate from the shoulders lasts at most 0.3 s and is flagged as weak, so it does
         // not refresh the reliability clock.
-        if (_lastHip is { } old && timestamp - old.Time <= .3) { var offsets = old.Offsets.Where(p => points.ContainsKey(p.Key)).Select(p => (points[p.Key].X - p.Value.X, points[p.Key].Y - p.Value.Y)).ToArray(); return offsets.Length == 0 ? null : (old.Point with { X = old.Point.X + offsets.Average(p => p.Item1), Y = old.Point.Y + offsets.Average(p => p.Item2) }, true); }
+        if (_lastHip is { } old && timestamp - old.Time <= .3) { var offsets = old.Shoulders.Where(p => points.ContainsKey(p.Key)).Select(p => (points[p.Key].X - p.Value.X, points[p.Key].Y - p.Value.Y)).ToArray(); return offsets.Length == 0 ? null : (old.Point with { X = old.Point.X + offsets.Average(p => p.Item1), Y = old.Point.Y + offsets.Average(p => p.Item2) }, true); }
         return null;
     }
     private sealed record Observation(BodyLandmark Point, double Time, double Since);
