@@ -53,7 +53,7 @@ public sealed class MarathonLocomotionEstimator
 
         _samples.Add(new Sample(timestamp, joints));
         _samples.RemoveAll(s => timestamp - s.Time > 0.45);
-        double backward = 0, totalWeight = 0;
+        double weightedRate = 0, totalWeight = 0;
         for (var joint = 0; joint < 6; joint++)
         {
             if (joints[joint] is null) continue;
@@ -78,9 +78,9 @@ public sealed class MarathonLocomotionEstimator
             }
             // Example: a path of 1.2 over 0.4 s gives a rate of 3 (the cap is 5). A span of 0.21
             // gives a factor of 0.5, so the joint adds weight × 1.5.
-            backward += weight * Math.Min(5, path / (samples[^1].Time - samples[0].Time)) * Math.Min(1, (span - 0.12) / 0.18);
+            weightedRate += weight * Math.Min(5, path / (samples[^1].Time - samples[0].Time)) * Math.Min(1, (span - 0.12) / 0.18);
         }
-        var target = totalWeight > 0 ? backward / totalWeight : 0;
+        var target = totalWeight > 0 ? weightedRate / totalWeight : 0;
         // Example: a target of 1 gives a speed of 4.8. Speed is capped at 10, and a target of 0.12
         // or less gives 0.
         var clamped = target > 0.12 ? Math.Min(10, target * 4.8) : 0;
