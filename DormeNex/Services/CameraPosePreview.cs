@@ -23,17 +23,17 @@ internal static class CameraPosePreview
         if (width <= 0 || height <= 0 || rgb.Length < checked(pixels * 3))
             throw new ArgumentException("Invalid camera frame");
         var bitmap = new SKBitmap(width, height, SKColorType.Bgra8888, SKAlphaType.Opaque);
-        var rgba = new byte[checked(pixels * 4)];
+        var bgra = new byte[checked(pixels * 4)];
         // The channels are swapped for BGRA byte order with opaque alpha, e.g. the bytes RGB
         // (10,20,30) become B,G,R,A (30,20,10,255).
         for (int src = 0, dst = 0; src < pixels * 3; src += 3, dst += 4)
         {
-            rgba[dst] = rgb[src + 2];
-            rgba[dst + 1] = rgb[src + 1];
-            rgba[dst + 2] = rgb[src];
-            rgba[dst + 3] = 255;
+            bgra[dst] = rgb[src + 2];
+            bgra[dst + 1] = rgb[src + 1];
+            bgra[dst + 2] = rgb[src];
+            bgra[dst + 3] = 255;
         }
-        Marshal.Copy(rgba, 0, bitmap.GetPixels(), rgba.Length);
+        Marshal.Copy(bgra, 0, bitmap.GetPixels(), bgra.Length);
         return bitmap;
     }
 
