@@ -18,7 +18,7 @@ public sealed class BodyTrackingSession : IDisposable
     /// <summary>
     /// This is the default pose-processing interval; the constructor can override it.
     /// </summary>
-    private static readonly TimeSpan FrameInterval = TimeSpan.FromMilliseconds(100);
+    private static readonly TimeSpan DefaultFrameInterval = TimeSpan.FromMilliseconds(100);
     /// <summary>
     /// This is how long a missing pose is tolerated before TrackingLost fires.
     /// </summary>
@@ -102,7 +102,7 @@ public sealed class BodyTrackingSession : IDisposable
         _poseDetector = new BodyPoseDetector(resourceRoot, smoothLandmarks);
         _dbContext = DormeNexDbContext.CreateDefault();
         _preferences = new UserPreferenceRepository(_dbContext);
-        _frameInterval = frameInterval ?? FrameInterval;
+        _frameInterval = frameInterval ?? DefaultFrameInterval;
         _cameraService.SetFrameInterval(_frameInterval);
         _cameraService.OnFrameReceived += ProcessFrame;
         _cameraService.OnError += HandleCameraError;
