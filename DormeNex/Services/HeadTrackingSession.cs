@@ -43,7 +43,7 @@ public sealed class HeadTrackingSession : IDisposable
     public bool IsRunning => _cameraService.IsCapturing;
     public bool IsReady => _frameProcessor.IsReady && SelectedCamera is not null;
 
-    public HeadTrackingSession(string? mediaPipeResourceRoot, float upActivationThreshold = 10)
+    public HeadTrackingSession(string? mediaPipeResourceRoot, float upActivationThreshold = HeadDirectionMapper.DirectionActivationThreshold)
     {
         _upActivationThreshold = upActivationThreshold;
         _cameraService = new CameraService();
@@ -172,7 +172,7 @@ public sealed class HeadTrackingSession : IDisposable
         }
 
         // Tracking state is reset before capture so the first lost frame raises TrackingLost again
-        // and listeners start from Center.
+        // and listeners start from None.
         CurrentDirection = HeadDirection.None;
         _hasTracking = false;
         _trackingLostNotified = false;
@@ -206,8 +206,8 @@ public sealed class HeadTrackingSession : IDisposable
             return;
         }
 
-        // A None state means no pose was found; TrackingLost fires once per loss, and direction
-        // falls back to Center.
+        // A NoHeadDetected state means no pose was found; TrackingLost fires once per loss, and
+        // direction falls back to None.
         if (observation.State == CervicalPostureState.NoHeadDetected)
         {
             _hasTracking = false;
