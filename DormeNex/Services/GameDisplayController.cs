@@ -274,7 +274,7 @@ internal sealed class GameSettingsDock : IDisposable
         }
         Grid.SetColumn(button, 0);
         button.HorizontalAlignment = HorizontalAlignment.Right;
-        Border dock = new()
+        Dock = new()
         {
             HorizontalAlignment = HorizontalAlignment.Right,
             VerticalAlignment = VerticalAlignment.Bottom,
@@ -282,7 +282,6 @@ internal sealed class GameSettingsDock : IDisposable
             CornerRadius = new CornerRadius(8),
             Child = button,
         };
-        Dock = dock;
         Grid.SetRowSpan(Dock, 3);
         ((Grid)page.Content).Children.Add(Dock);
         _preview.SizeChanged += OnPreviewSizeChanged;
