@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Threading.Tasks;
-using MediaPipeService = DormeNex.MediaPipe;
 using DormeNex.Core.Monitoring;
 using DormeNex.Core.Storage;
 using DormeNex.MediaPipe;
@@ -28,13 +27,13 @@ public sealed partial class CervicalMonitoringPage : Microsoft.UI.Xaml.Controls.
     {
         var repository = new CervicalSessionRepository(DormeNex.Core.Storage.DormeNexDbContext.CreateDefault());
         _monitoringService = new DormeNex.Core.Monitoring.CervicalMonitoringService(repository);
-        var cameraService = new MediaPipeService.CameraService();
+        var cameraService = new CameraService();
         // Camera frames are delivered at most every 200 ms, about five per second.
         cameraService.SetFrameInterval(TimeSpan.FromMilliseconds(200));
         var audioService = new DormeNex.Services.AudioPlayerService();
         var notificationService = new DormeNex.Services.NotificationService();
-        var frameProcessor = new MediaPipeService.FrameProcessor(
-            new MediaPipeService.BodyPoseDetector(Path.Combine(AppContext.BaseDirectory, "Resources", "Models", "mediapipe"), false));
+        var frameProcessor = new FrameProcessor(
+            new BodyPoseDetector(Path.Combine(AppContext.BaseDirectory, "Resources", "Models", "mediapipe"), false));
 
         ViewModel = new MonitoringViewModel(
             _monitoringService,
