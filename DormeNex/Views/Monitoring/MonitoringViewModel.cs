@@ -359,7 +359,6 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
                 return CameraIssueMessage!;
             }
 
-            _ = IsMonitoring;
             return "通过相机实时分析颈椎姿态、提醒异常并记录统计。";
         }
     }
@@ -439,8 +438,7 @@ public partial class MonitoringViewModel : ObservableObject, IDisposable
         {
             // Launching the settings page can fail by returning false or by throwing. Both cases
             // show a manual-path message in place of the permission text.
-            var ok = await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-settings:privacy-webcam"));
-            if (!ok)
+            if (!await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-settings:privacy-webcam")))
             {
                 CameraErrorMessage = "无法打开系统相机设置，请手动前往“设置 > 隐私和安全性 > 相机”开启权限。";
                 UpdateStatusMessage();
