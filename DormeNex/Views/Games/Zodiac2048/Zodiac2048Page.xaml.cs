@@ -43,28 +43,28 @@ public sealed partial class Zodiac2048Page : Page, IAsyncNavigationCleanup
         GameArea.SizeChanged += (_, _) => ArrangeBoard();
     }
 
-    private void ArrangeDisplay(GameDisplayMetrics m)
+    private void ArrangeDisplay(GameDisplayMetrics metrics)
     {
-        GameLayout.Padding = new Thickness(m.Gap);
-        GameLayout.RowSpacing = m.Gap;
-        HeaderPanel.Padding = new Thickness(m.Compact ? 12 : 16);
-        var ctl = Math.Max(m.ButtonHeight, m.Body * 5.5 + 24);
-        TitleColumn.Width = ControlsColumn.Width = new GridLength(ctl);
-        ReturnSlot.MinHeight = m.ButtonHeight;
-        GameReturnButton.Margin = new Thickness(m.Gap + HeaderPanel.Padding.Left, m.Gap + HeaderPanel.Padding.Top, 0, 0);
+        GameLayout.Padding = new Thickness(metrics.Gap);
+        GameLayout.RowSpacing = metrics.Gap;
+        HeaderPanel.Padding = new Thickness(metrics.Compact ? 12 : 16);
+        var sideColumnWidth = Math.Max(metrics.ButtonHeight, metrics.Body * 5.5 + 24);
+        TitleColumn.Width = ControlsColumn.Width = new GridLength(sideColumnWidth);
+        ReturnSlot.MinHeight = metrics.ButtonHeight;
+        GameReturnButton.Margin = new Thickness(metrics.Gap + HeaderPanel.Padding.Left, metrics.Gap + HeaderPanel.Padding.Top, 0, 0);
         // The header text gets whatever width remains after padding, the two side columns and
         // their 16 px spacings on each side; kept at least 1 so a narrow window never gives a
         // negative MaxWidth.
-        HeaderViewbox.MaxWidth = Math.Max(1, ActualWidth - 2 * m.Gap - 2 * HeaderPanel.Padding.Left - 32 - 2 * ctl);
-        GuideColumn.Width = new GridLength(Math.Clamp(m.Body * 10, 200, 320));
-        PreviewColumn.Width = new GridLength(m.PreviewWidth);
-        GamePreviewPanel.Height = m.PreviewWidth * 3.0 / 4.0;
-        DirectionPad.Visibility = m.Compact ? Visibility.Collapsed : Visibility.Visible;
-        var cell = m.Icon + 12; DirectionPad.Width = DirectionPad.Height = (cell + 6) * 3;
+        HeaderViewbox.MaxWidth = Math.Max(1, ActualWidth - 2 * metrics.Gap - 2 * HeaderPanel.Padding.Left - 32 - 2 * sideColumnWidth);
+        GuideColumn.Width = new GridLength(Math.Clamp(metrics.Body * 10, 200, 320));
+        PreviewColumn.Width = new GridLength(metrics.PreviewWidth);
+        GamePreviewPanel.Height = metrics.PreviewWidth * 3.0 / 4.0;
+        DirectionPad.Visibility = metrics.Compact ? Visibility.Collapsed : Visibility.Visible;
+        var cell = metrics.Icon + 12; DirectionPad.Width = DirectionPad.Height = (cell + 6) * 3;
         foreach (var border in DirectionPad.Children.OfType<Border>()) border.Width = border.Height = cell;
-        SetupCard.Width = Math.Max(1, Math.Min(1200, ActualWidth - 4 * m.Gap)); SetupCard.Margin = new Thickness(m.Gap);
+        SetupCard.Width = Math.Max(1, Math.Min(1200, ActualWidth - 4 * metrics.Gap)); SetupCard.Margin = new Thickness(metrics.Gap);
         // Below 1050 px the tutorial steps move under the camera preview in a single column.
-        var stacked = ActualWidth < 1050; TutorialCameraColumn.Width = stacked ? new GridLength(1, GridUnitType.Star) : new GridLength(Math.Max(280, m.PreviewWidth)); TutorialStepsColumn.Width = stacked ? new GridLength(0) : new GridLength(1, GridUnitType.Star); Grid.SetRow(TutorialStepsPanel, stacked ? 1 : 0); Grid.SetColumn(TutorialStepsPanel, stacked ? 0 : 1);
+        var stacked = ActualWidth < 1050; TutorialCameraColumn.Width = stacked ? new GridLength(1, GridUnitType.Star) : new GridLength(Math.Max(280, metrics.PreviewWidth)); TutorialStepsColumn.Width = stacked ? new GridLength(0) : new GridLength(1, GridUnitType.Star); Grid.SetRow(TutorialStepsPanel, stacked ? 1 : 0); Grid.SetColumn(TutorialStepsPanel, stacked ? 0 : 1);
         ArrangeBoard();
     }
 
