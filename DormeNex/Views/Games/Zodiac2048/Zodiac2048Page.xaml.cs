@@ -18,7 +18,6 @@ using DormeNex.MediaPipe.Models;
 using DormeNex.Services;
 using SkiaSharp.Views.Windows;
 using Windows.System;
-using StorageUserPreferenceRepository = DormeNex.Core.Storage.UserPreferenceRepository;
 
 namespace DormeNex.Views.Games.Zodiac2048;
 
@@ -98,7 +97,7 @@ public sealed partial class Zodiac2048Page : Page, IAsyncNavigationCleanup
     private readonly AudioPlayerService _backgroundMusic = new();
     private readonly AudioPlayerService _directionAudio = new();
     private readonly DormeNexDbContext _dbContext;
-    private readonly StorageUserPreferenceRepository _preferences;
+    private readonly UserPreferenceRepository _preferences;
     private readonly Dictionary<int, SKBitmap> _tileImages = [];
     private readonly object _previewGate = new();
     private readonly DispatcherTimer _boardAnimationTimer = new()
@@ -134,7 +133,7 @@ public sealed partial class Zodiac2048Page : Page, IAsyncNavigationCleanup
         _headTracking.TrackingLost += OnTrackingLost;
         _headTracking.TrackingRestored += OnTrackingRestored;
         _dbContext = DormeNexDbContext.CreateDefault();
-        _preferences = new StorageUserPreferenceRepository(_dbContext);
+        _preferences = new UserPreferenceRepository(_dbContext);
         _boardAnimationTimer.Tick += OnBoardAnimationTick;
 
         LoadTileImages();
