@@ -25,24 +25,24 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
         HeaderPanel.SizeChanged += (_, _) => ApplyWebDisplay();
     }
 
-    private void ArrangeDisplay(GameDisplayMetrics m)
+    private void ArrangeDisplay(GameDisplayMetrics metrics)
     {
-        HeaderPanel.Margin = new(m.Gap, m.Gap, m.Gap, 0);
-        HeaderPanel.Padding = new(m.Compact ? 12 : 16);
-        PreviewDock.Margin = new(m.Gap);
-        PoseCanvas.Width = PreviewDock.Width = m.PreviewWidth;
+        HeaderPanel.Margin = new(metrics.Gap, metrics.Gap, metrics.Gap, 0);
+        HeaderPanel.Padding = new(metrics.Compact ? 12 : 16);
+        PreviewDock.Margin = new(metrics.Gap);
+        PoseCanvas.Width = PreviewDock.Width = metrics.PreviewWidth;
         // The pose preview keeps a 4:3 shape, for example 280 wide by 210 high.
-        PoseCanvas.Height = m.PreviewWidth * 0.75;
+        PoseCanvas.Height = metrics.PreviewWidth * 0.75;
         // The header side columns take the larger of two buttons plus spacing and 5.5 body-text
         // widths. For example, with ButtonHeight 44 and Body 16 the result is max(96, 112) = 112.
-        var buttonColumnWidth = Math.Max(m.ButtonHeight * 2 + 8, m.Body * 5.5 + 24);
+        var buttonColumnWidth = Math.Max(metrics.ButtonHeight * 2 + 8, metrics.Body * 5.5 + 24);
         TitleColumn.Width = new(buttonColumnWidth);
         ControlsColumn.Width = TitleColumn.Width;
         RunStatusColumn.Width = new(1, GridUnitType.Star);
         // This is the width left for each stats area after margins, padding, 32 of slack and both
         // side columns. It never drops below 1, so the Viewbox always gets a positive maximum.
         var availableStatsWidth = Math.Max(1,
-            ActualWidth - 2*m.Gap - 2*HeaderPanel.Padding.Left - 32 - 2*buttonColumnWidth);
+            ActualWidth - 2*metrics.Gap - 2*HeaderPanel.Padding.Left - 32 - 2*buttonColumnWidth);
         StatsViewbox.MaxWidth = ActionViewbox.MaxWidth = availableStatsWidth;
         foreach (var text in new[]{
             DistanceText,
@@ -55,14 +55,14 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
         {
             text.MaxLines = 1; text.TextWrapping = TextWrapping.NoWrap;
         }
-        ReturnSlot.MinHeight = m.ButtonHeight;
-        GameReturnButton.Margin = new(m.Gap + HeaderPanel.Padding.Left,
-            m.Gap + HeaderPanel.Padding.Top, 0, 0);
+        ReturnSlot.MinHeight = metrics.ButtonHeight;
+        GameReturnButton.Margin = new(metrics.Gap + HeaderPanel.Padding.Left,
+            metrics.Gap + HeaderPanel.Padding.Top, 0, 0);
         ExtraStats.Visibility = Visibility.Visible;
         // The setup card is at most 1000 wide and shrinks to fit inside the gaps.
-        SetupCard.Width = Math.Max(1, Math.Min(1000, ActualWidth - 2*m.Gap));
-        SetupCard.MaxHeight = Math.Max(1, ActualHeight - 2*m.Gap);
-        SetupCard.Margin = new(m.Gap); ApplyWebDisplay();
+        SetupCard.Width = Math.Max(1, Math.Min(1000, ActualWidth - 2*metrics.Gap));
+        SetupCard.MaxHeight = Math.Max(1, ActualHeight - 2*metrics.Gap);
+        SetupCard.Margin = new(metrics.Gap); ApplyWebDisplay();
     }
 
     private async void ApplyWebDisplay()
@@ -70,10 +70,10 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
         // This returns before CoreWebView2 exists. InitializeGameSceneAsync calls it again once
         // the scene is ready.
         if (_isDisposed || GameScene.CoreWebView2 is null) return;
-        var m = _display.Metrics;
+        var metrics = _display.Metrics;
         var json = JsonSerializer.Serialize(new
         {
-            body = m.Body, gap = m.Gap, mapWidth = m.PreviewWidth, compact = m.Compact
+            body = metrics.Body, gap = metrics.Gap, mapWidth = metrics.PreviewWidth, compact = metrics.Compact
         });
         // The optional call `?.()` makes this a no-op if the page has not defined the display
         // hook.
@@ -192,8 +192,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
             if (_isDisposed) return;
             // A missing or unparsable stored value defaults to mirrored. Only a stored "False"
             // turns mirroring off.
-            bool isMirrored = !bool.TryParse(storedValue, out var parsedValue) || parsedValue;
-            MirrorToggle.IsChecked = isMirrored;
+            MirrorToggle.IsChecked = !bool.TryParse(storedValue, out var parsedValue) || parsedValue;
         }
         catch (Exception)
         {
@@ -949,7 +948,7 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
         // While this flag is set, SyncGameScene, HandlePoseOnUiThread and OnStartCamera all return
         // early, so no state is pushed into a half-reset scene.
         _sceneResetInFlight = true;
-        var reset = false;
+        var resetSucceeded = false;
         try
         {
             var status = await GameScene.ExecuteScriptAsync(
@@ -958,14 +957,14 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
             // as the string "true". Anything else, including "null" when `marathonScene` is not
             // defined, counts as failure.
             if (status != "true") throw new InvalidOperationException("跑道未确认重置");
-            reset = true;
+            resetSucceeded = true;
         }
         catch (Exception ex) { ShowSceneFailure($"跑道重置失败：{ex.Message}"); }
         finally
         {
             _sceneResetInFlight = false;
             // The first sync after a successful reset carries sequence 0 for the new session.
-            if (reset && !_isDisposed) SyncGameScene();
+            if (resetSucceeded && !_isDisposed) SyncGameScene();
         }
     }
 
