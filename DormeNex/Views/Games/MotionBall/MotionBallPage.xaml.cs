@@ -335,9 +335,9 @@ public sealed partial class MotionBallPage : Page
         // joints leave gaps instead of lines to stale points.
         foreach (var (start, end) in SkeletonConnections)
         {
-            if (points.TryGetValue(start, out var a) && points.TryGetValue(end, out var b))
+            if (points.TryGetValue(start, out var startPoint) && points.TryGetValue(end, out var endPoint))
             {
-                canvas.DrawLine(a, b, line);
+                canvas.DrawLine(startPoint, endPoint, line);
             }
         }
 
