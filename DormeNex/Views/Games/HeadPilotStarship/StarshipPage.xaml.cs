@@ -31,12 +31,12 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
     /// A fixed seed is passed to every scene session.
     /// </summary>
     private const int SceneSeed = unchecked((int)0x5350494E);
-    private StarshipRunEngine _engine = new(null, 90, 0.6);
+    private StarshipRunEngine _engine = new(null, StarshipRunEngine.InitialFuel, StarshipRunEngine.FuelDrainPerSecond);
     private StarshipWorldState _world = new();
     private SKBitmap? _previewBitmap;
     private HeadDirection _currentDirection;
     private double _runTime;
-    private double _supplyDistance = 18;
+    private double _supplyDistance = StarshipRunEngine.SupplySpawnDistance;
     private Guid? _appliedManeuverSupplyId;
     private string _sceneSessionId = "";
     private string _gatingSessionId = "";
@@ -57,7 +57,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
         InitializeComponent();
         InitializeDisplay();
         var modelDirectory = Path.Combine(AppContext.BaseDirectory, "Resources", "Models", "mediapipe");
-        _headTracking = new HeadTrackingSession(modelDirectory, 18f);
+        _headTracking = new HeadTrackingSession(modelDirectory, HeadDirectionMapper.StarshipUpActivationThreshold);
         _headTracking.DirectionChanged += OnDirectionChanged;
         _headTracking.StatusChanged += OnTrackingStatusChanged;
         _headTracking.TrackingLost += OnTrackingLost;
@@ -223,12 +223,12 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
     private async void StartRun()
     {
         StartButton.IsEnabled = false;
-        _engine = new StarshipRunEngine(null, 90, 0.6);
+        _engine = new StarshipRunEngine(null, StarshipRunEngine.InitialFuel, StarshipRunEngine.FuelDrainPerSecond);
         _world = new StarshipWorldState();
         // The run starts from the head direction currently tracked, with Down already mapped.
         _currentDirection = MapDirection(_headTracking.CurrentDirection);
         _runTime = 0;
-        _supplyDistance = 18;
+        _supplyDistance = StarshipRunEngine.SupplySpawnDistance;
         _appliedManeuverSupplyId = null;
         _manualPause = false;
         _hasStarted = true;
@@ -339,7 +339,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
                     // and the engine accepts it. Every other outcome for the current supply is
                     // booked as a miss.
                     var collected = worldEvent.WithinCollectRadius && _engine.CollectCurrentSupply();
-                    if (!collected) _engine.MissCurrentSupply(22);
+                    if (!collected) _engine.MissCurrentSupply(StarshipRunEngine.SupplyMissFuelPenalty);
                     QueueVisualEvent(
                         collected ? StarshipVisualEventType.SupplyCollected : StarshipVisualEventType.SupplyMissed,
                         worldEvent.Position.X,
@@ -391,7 +391,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
 
     private void PrepareCurrentSupply()
     {
-        // When the run is not in Playing, null is passed so no new supply appears after game over.
+        // When the phase is not Running, null is passed so no new supply appears after game over.
         _world.PresentSupply(_engine.Phase == StarshipRunPhase.Running ? _engine.CurrentSupply : null);
         _appliedManeuverSupplyId = null;
     }
