@@ -284,7 +284,7 @@ public sealed partial class SkiPage : Page, DormeNex.Services.IAsyncNavigationCl
                 case "ready":
                     // Only protocol version 1 is accepted. A missing property throws, and the
                     // throw is reported through ShowFailure.
-                    if (root.GetProperty("protocolVersion").GetInt32() != 1)
+                    if (root.GetProperty("protocolVersion").GetInt32() != SkiSceneBridge.ProtocolVersion)
                         throw new InvalidOperationException("滑雪场景协议版本不兼容");
                     _sceneReady?.TrySetResult(true);
                     break;
@@ -442,12 +442,12 @@ public sealed partial class SkiPage : Page, DormeNex.Services.IAsyncNavigationCl
                 // The classifier gets landmarks flipped horizontally (X becomes 1 − X, so 0.2
                 // becomes 0.8), and the mirror choice is passed as a separate flag. Changing
                 // either one alone swaps left and right steering.
-                var sharedPose = pose is null ? null : pose with
+                var flippedPose = pose is null ? null : pose with
                 {
                     Landmarks = pose.Landmarks
                         .Select(p => p with { X = 1f - p.X }).ToArray()
                 };
-                var frame = _classifier.Classify(sharedPose, now,
+                var frame = _classifier.Classify(flippedPose, now,
                     MirrorToggle.IsChecked == true);
                 // Calibrating or losing full-body framing pauses the scene and music, the same as
                 // a tracking timeout.
