@@ -245,9 +245,9 @@ public sealed partial class DanceLevelSelectPage : Page
             // The selected level is set before loading so a failure still leaves it recorded; the
             // catch restores the selection view.
             _selectedLevel = level;
-            var posePath = await File.ReadAllTextAsync(level.PosePath);
+            var poseJson = await File.ReadAllTextAsync(level.PosePath);
             if (_isDisposed) return;
-            _poseData = JsonSerializer.Deserialize<VideoPoseData>(posePath)
+            _poseData = JsonSerializer.Deserialize<VideoPoseData>(poseJson)
                         ?? throw new InvalidDataException("参考姿态数据无效。");
             _scoringEngine.LoadReferencePoses(_poseData, level.Landmarks);
             _scoringEngine.ScalingEnabled = ScalingToggle.IsOn;
@@ -618,8 +618,8 @@ public sealed partial class DanceLevelSelectPage : Page
     private static bool HasFullBody(BodyPoseResult pose)
     {
         // Wrists and ankles are checked by the tracker's camelCase names, while scoring landmarks
-        // use snake_case; these are two different naming forms on purpose of the shown code, so
-        // keep each comparison in its own form.
+        // use snake_case; these are two different naming forms on purpose, so keep each
+        // comparison in its own form.
         var names = pose.Landmarks.Where(landmark => landmark.Confidence >= 0.35f).Select(landmark => landmark.Name).ToHashSet();
         // Body area must be at least 0.14 in addition to all four extremities being seen with
         // confidence 0.35 or more.
