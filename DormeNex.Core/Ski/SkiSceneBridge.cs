@@ -130,7 +130,7 @@ public sealed class SkiSceneBridge
         state = new(
             SessionId!,
             remoteSequence,
-            phase.GetString()!,
+            phaseName,
             paused.GetBoolean(),
             meters,
             total,
