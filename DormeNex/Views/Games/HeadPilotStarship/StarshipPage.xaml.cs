@@ -475,7 +475,7 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
             // Scene files are served from the app folder under a virtual host, with DenyCors
             // access.
             coreWebView2.SetVirtualHostNameToFolderMapping(
-                "dormenex-starship.local",
+                StarshipWebViewSecurityPolicy.VirtualHostName,
                 webRoot,
                 CoreWebView2HostResourceAccessKind.DenyCors);
             coreWebView2.Settings.AreDefaultContextMenusEnabled = false;
@@ -715,35 +715,35 @@ public sealed partial class StarshipPage : Page, IAsyncNavigationCleanup
         }
     }
 
-    private void ArrangeDisplay(GameDisplayMetrics m)
+    private void ArrangeDisplay(GameDisplayMetrics metrics)
     {
-        HeaderPanel.Margin = new Thickness(m.Gap, m.Gap, m.Gap, 0);
-        HeaderPanel.Padding = new Thickness(m.Compact ? 12 : 16);
-        CameraPreviewPanel.Margin = new Thickness(m.Gap);
-        CameraPreviewPanel.Width = m.PreviewWidth;
+        HeaderPanel.Margin = new Thickness(metrics.Gap, metrics.Gap, metrics.Gap, 0);
+        HeaderPanel.Padding = new Thickness(metrics.Compact ? 12 : 16);
+        CameraPreviewPanel.Margin = new Thickness(metrics.Gap);
+        CameraPreviewPanel.Width = metrics.PreviewWidth;
         // The preview keeps a 4:3 aspect ratio.
-        PreviewSurface.Height = m.PreviewWidth * 3.0 / 4.0;
+        PreviewSurface.Height = metrics.PreviewWidth * 3.0 / 4.0;
 
         // 状态 HUD 两侧各托管一个同尺寸占位
         // 让 Star*2 的中间列精确落在窗口正中，不受两侧控件数量与宽度影响
-        var slot = Math.Max(m.ButtonHeight * 2 + 8, m.Body * 5.5 + 24);
+        var slot = Math.Max(metrics.ButtonHeight * 2 + 8, metrics.Body * 5.5 + 24);
         // For example, ButtonHeight 40 and Body 14 give max(88, 101) = 101 for each side column.
         TitleColumn.Width = ControlsColumn.Width = new GridLength(slot);
         // 32 covers the two 16 px column spacings. The result is kept at least 1, so the Viewbox
         // never gets a zero or negative width.
-        var available = Math.Max(1, ActualWidth - 2 * m.Gap - 2 * HeaderPanel.Padding.Left - 32 - 2 * slot);
+        var available = Math.Max(1, ActualWidth - 2 * metrics.Gap - 2 * HeaderPanel.Padding.Left - 32 - 2 * slot);
         StatsViewbox.MaxWidth = MissionViewbox.MaxWidth = available;
-        ReturnSlot.MinHeight = m.ButtonHeight;
-        GameReturnButton.Margin = new Thickness(m.Gap + HeaderPanel.Padding.Left, m.Gap + HeaderPanel.Padding.Top, 0, 0);
+        ReturnSlot.MinHeight = metrics.ButtonHeight;
+        GameReturnButton.Margin = new Thickness(metrics.Gap + HeaderPanel.Padding.Left, metrics.Gap + HeaderPanel.Padding.Top, 0, 0);
         foreach (var label in new[] { GameTitle, FuelText, ScoreText, ComboText, SupplyDistanceText, MissionText })
         {
             label.MaxLines = 1;
             label.TextWrapping = TextWrapping.NoWrap;
         }
-        SetupCard.MaxHeight = Math.Max(1d, ActualHeight - 2 * m.Gap);
+        SetupCard.MaxHeight = Math.Max(1d, ActualHeight - 2 * metrics.Gap);
         // The setup card is at most 800 wide and leaves room for the preview on the right.
-        SetupCard.Width = Math.Max(1d, Math.Min(800d, ActualWidth - m.PreviewWidth - 4 * m.Gap));
-        SetupCard.Margin = new Thickness(m.Gap, m.Gap, m.PreviewWidth + 2 * m.Gap, m.Gap);
+        SetupCard.Width = Math.Max(1d, Math.Min(800d, ActualWidth - metrics.PreviewWidth - 4 * metrics.Gap));
+        SetupCard.Margin = new Thickness(metrics.Gap, metrics.Gap, metrics.PreviewWidth + 2 * metrics.Gap, metrics.Gap);
     }
 
     private void DisposeSession()

@@ -858,7 +858,8 @@ public sealed partial class MarathonRunnerPage : Page, IAsyncNavigationCleanup
     private async void OnSceneWebMessageReceived(
         CoreWebView2 sender, CoreWebView2WebMessageReceivedEventArgs args)
     {
-        // Only messages from pages served by the virtual host mapped below are handled.
+        // Only messages from pages served by the virtual host that InitializeGameSceneAsync maps
+        // are handled.
         if (_isDisposed ||
             !args.Source.StartsWith(
                 "https://dormenex-marathon.local/", StringComparison.Ordinal))

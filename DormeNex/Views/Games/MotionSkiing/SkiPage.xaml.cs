@@ -24,38 +24,38 @@ public sealed partial class SkiPage : Page, DormeNex.Services.IAsyncNavigationCl
     private void InitializeDisplay() =>
         _display = new(this, GameViewingPosture.Standing, ArrangeDisplay);
 
-    private void ArrangeDisplay(GameDisplayMetrics m)
+    private void ArrangeDisplay(GameDisplayMetrics metrics)
     {
-        HeaderPanel.Margin = new(m.Gap, m.Gap, m.Gap, 0);
-        PreviewDock.Margin = new(m.Gap);
-        PoseCanvas.Width = PreviewDock.Width = m.PreviewWidth;
+        HeaderPanel.Margin = new(metrics.Gap, metrics.Gap, metrics.Gap, 0);
+        PreviewDock.Margin = new(metrics.Gap);
+        PoseCanvas.Width = PreviewDock.Width = metrics.PreviewWidth;
         // The preview keeps a 4:3 ratio; for example, 240 wide gives 180 high.
-        PoseCanvas.Height = m.PreviewWidth * 3 / 4;
-        HeaderPanel.Padding = new(m.Compact ? 12 : 16);
+        PoseCanvas.Height = metrics.PreviewWidth * 3 / 4;
+        HeaderPanel.Padding = new(metrics.Compact ? 12 : 16);
         ActionDistancePanel.Orientation = Orientation.Horizontal;
         // Both side columns share the wider of two buttons or the label text. With button 72 and
         // body 28, this is max(152, 178) = 178.
-        double sideWidth = Math.Max(m.ButtonHeight * 2 + 8, m.Body * 5.5 + 24);
+        double sideWidth = Math.Max(metrics.ButtonHeight * 2 + 8, metrics.Body * 5.5 + 24);
         TitleColumn.Width = ControlsColumn.Width = new(sideWidth);
         RunStatusColumn.Width = new(1, GridUnitType.Star);
         // This is the room left for the centre line after the margins, header padding, two column
         // gaps of 16 and both side columns, never less than 1.
-        double lineWidth = Math.Max(1, ActualWidth - 2 * m.Gap - 2 * HeaderPanel.Padding.Left - 2 * 16 - 2 * sideWidth);
+        double lineWidth = Math.Max(1, ActualWidth - 2 * metrics.Gap - 2 * HeaderPanel.Padding.Left - 2 * 16 - 2 * sideWidth);
         StatsViewbox.MaxWidth = ActionText.MaxWidth = lineWidth;
-        StatusText.MaxWidth = Math.Max(1, lineWidth - m.Instruction * 4 - 20);
+        StatusText.MaxWidth = Math.Max(1, lineWidth - metrics.Instruction * 4 - 20);
         foreach (TextBlock line in new[] { ActionText, DistanceText, SpeedText, ScoreText, LevelText, StatusText })
         {
             line.MaxLines = 1;
             line.TextWrapping = TextWrapping.NoWrap;
             line.TextTrimming = TextTrimming.CharacterEllipsis;
         }
-        ReturnSlot.MinHeight = m.ButtonHeight;
-        GameReturnButton.Margin = new(m.Gap + HeaderPanel.Padding.Left, m.Gap + HeaderPanel.Padding.Top, 0, 0);
+        ReturnSlot.MinHeight = metrics.ButtonHeight;
+        GameReturnButton.Margin = new(metrics.Gap + HeaderPanel.Padding.Left, metrics.Gap + HeaderPanel.Padding.Top, 0, 0);
         ExtraStats.Visibility = Visibility.Visible;
         SetStatus(StatusText.Text);
-        SetupPanel.Width = Math.Max(1, Math.Min(1000, ActualWidth - 2 * m.Gap));
-        SetupPanel.MaxHeight = Math.Max(1, ActualHeight - 2 * m.Gap);
-        SetupPanel.Margin = new(m.Gap);
+        SetupPanel.Width = Math.Max(1, Math.Min(1000, ActualWidth - 2 * metrics.Gap));
+        SetupPanel.MaxHeight = Math.Max(1, ActualHeight - 2 * metrics.Gap);
+        SetupPanel.Margin = new(metrics.Gap);
         ApplyWebDisplay();
     }
 

@@ -126,7 +126,7 @@ public sealed partial class Zodiac2048Page : Page, IAsyncNavigationCleanup
         var modelDirectory = Path.Combine(AppContext.BaseDirectory, "Resources", "Models", "mediapipe");
         // The session is subscribed here but started only in InitializePageAsync; every handler is
         // unsubscribed again in DisposeSession.
-        _headTracking = new HeadTrackingSession(modelDirectory, 20f);
+        _headTracking = new HeadTrackingSession(modelDirectory, HeadDirectionMapper.ZodiacUpActivationThreshold);
         _headTracking.DirectionSampled += OnDirectionSampled;
         _headTracking.PreviewFrameAvailable += OnPreviewFrameAvailable;
         _headTracking.StatusChanged += OnTrackingStatusChanged;
